@@ -1,0 +1,25 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Buildings_Height : MonoBehaviour
+{
+    public Buildings_Height()
+    {
+    }
+    public virtual void Start()
+    {
+        var go = true;
+        if(Controller.canPlay == go)
+        {
+            // Only while Controller.canPlay is true does each building get a random height between
+            // -0.739 and 2.371.
+            var h = Random.Range(-0.739f, 2.371f);
+            Vector3 v = this.transform.position;
+            v.y = h;
+            this.transform.position = v;
+        }
+    }
+    public virtual void Main()
+    {
+    }
+}

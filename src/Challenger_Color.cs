@@ -1,0 +1,54 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Gives each rival a random body colour.
+/// </summary>
+[Serializable]
+public class Challenger_Color : MonoBehaviour
+{
+    public int color;
+
+    public Challenger_Color()
+    {
+        // Used only until Start replaces it.
+        color = 6;
+    }
+
+    public virtual void Start()
+    {
+        // The integer overload of Random.Range excludes its upper bound.
+        color = UnityEngine.Random.Range(1, 8);
+    }
+
+    /// <summary>
+    /// Sets the colour every frame. Renderer.material gives this renderer its own material
+    /// instance, so rivals don't change each other's colour.
+    /// </summary>
+    public virtual void Update()
+    {
+        if (color == 1)
+        GetComponent<Renderer>().material.color = new Color32(((byte)0), ((byte)0), ((byte)0), ((byte)255));
+        
+        if (color == 2)
+        GetComponent<Renderer>().material.color = new Color32(((byte)167), ((byte)46), ((byte)0), ((byte)255));
+        
+        if (color == 3)
+        GetComponent<Renderer>().material.color = new Color32(((byte)110), ((byte)110), ((byte)110), ((byte)255));
+        
+        if (color == 4)
+        GetComponent<Renderer>().material.color = new Color32(((byte)51), ((byte)3), ((byte)70), ((byte)255));
+        
+        if (color == 5)
+        GetComponent<Renderer>().material.color = new Color32(((byte)131), ((byte)0), ((byte)0), ((byte)255));
+        
+        if (color == 6)
+        GetComponent<Renderer>().material.color = new Color32(((byte)131), ((byte)107), ((byte)0), ((byte)255));
+        
+        if (color == 7)
+        GetComponent<Renderer>().material.color = new Color32(((byte)6), ((byte)32), ((byte)76), ((byte)255));
+        
+        if (color == 8)
+        GetComponent<Renderer>().material.color = new Color32(((byte)106), ((byte)139), ((byte)0), ((byte)255));
+    }
+}

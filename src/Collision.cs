@@ -1,0 +1,21 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Collision : MonoBehaviour {
+
+public Collision () {
+}
+
+public virtual void Update () {
+		
+		
+		// Both conditions must hold, so a stopped game with any score keeps the object.
+		if (!Controller.canPlay && Controller.score == 0) {
+			
+			Destroy (gameObject);
+		}
+}
+
+public virtual void Main () {
+}
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class Controller_Score_New : MonoBehaviour {
+	
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// Shows the score only while play is on and the player has not crashed, so it freezes at
+		// the crash value.
+		bool cP = true;
+		if(Controller.canPlay == cP){
+			if(!Player_Handle.crashed)
+			guiText.text = (Controller.score).ToString();
+		}
+	}
+}

@@ -1,0 +1,46 @@
+using UnityEngine;
+
+public class GPGS_Button : MonoBehaviour {
+
+	//Coloque o GameObject do scrip GPGS_Invoker
+	//Esse scrip só instancia esse Objeto
+	public GameObject gpgs;
+
+	/// <summary>
+	/// Each frame this spawns the gpgs prefab when a single touch is lifted over the texture, and
+	/// it shows the button only while the mouse is held on it.
+	/// </summary>
+	void Update () {
+
+		if (Input.touchCount == 1){
+			
+			// Quais foram os toques?
+			var tempTouch = Input.touches [0];
+				
+			if (tempTouch.phase == TouchPhase.Ended && guiTexture.HitTest(tempTouch.position)){
+				Instantiate(gpgs);
+			}
+		}
+		if (Input.GetMouseButton(0) && this.guiTexture.HitTest(Input.mousePosition)) {
+			float x = 0.06f;
+			Vector3 scaleX = transform.localScale;
+			scaleX.x = x;
+			transform.localScale = scaleX;
+			float y = 0.04F;
+			Vector3 scaleY = transform.localScale;
+			scaleY.y = y;
+			transform.localScale = scaleY;
+		} else {
+			// Otherwise the scale is set to zero on x and y, which hides the texture until it is
+			// pressed again.
+			int x = 0;
+			Vector3 scaleX = transform.localScale;
+			scaleX.x = x;
+			transform.localScale = scaleX;
+			int y = 0;
+			Vector3 scaleY = transform.localScale;
+			scaleY.y = y;
+			transform.localScale = scaleY;
+		}
+		}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class GPGS_LoggedOut : MonoBehaviour {
+
+	/// <summary>
+	/// Marks the player signed out as soon as this object starts.
+	/// </summary>
+	void Start () {
+		Controller.gpgsLogged = false;
+	}
+}

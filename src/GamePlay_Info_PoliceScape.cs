@@ -1,0 +1,85 @@
+using UnityEngine;
+
+[System.Serializable]
+public class GamePlay_Info_PoliceScape : MonoBehaviour
+{
+	public float native_width = 1920;
+	public float native_height = 1080;
+	public float xPositionPortrait = 1f;
+	public float yPositionPortrait = 1f;
+	public float xSizePortrait = 1f;
+	public float ySizePortrait = 1f;
+	public float xPositionLandScape = 1f;
+	public float yPositionLandScape = 1f;
+	public float xSizeLandScape = 1f;
+	public float ySizeLandScape = 1f;
+	public GUISkin guiSkin;
+	public GUIStyle style_1;
+	public int depth = 1;
+	public string text;
+	
+	public float start_x;
+	public float disabled_x = 3000;
+	
+	void Start () 
+	{
+		// The inspector x is the slid-in target; the label starts parked off screen at x 3000,
+		// past the 1920 native width.
+		start_x = xPositionLandScape;
+		disabled_x = 3000;
+		xPositionLandScape = disabled_x;
+	}
+	
+	void OnGUI()
+	{
+		GUI.depth = depth;
+		GUI.skin = guiSkin;
+		float rx = Screen.width / native_width;
+		float ry = Screen.height / native_height;
+		GUI.matrix = Matrix4x4.TRS (new Vector3(0,0,0), Quaternion.identity, new Vector3 (rx, ry, 1));
+		
+		if(Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)
+		{
+			if(GUI.Button(new Rect(xPositionLandScape, yPositionLandScape , xSizeLandScape, ySizeLandScape), text, style_1))
+			{
+				SendMessage("Button", SendMessageOptions.DontRequireReceiver);
+			}
+		}
+		else
+		{
+			if(GUI.Button(new Rect(xPositionPortrait, yPositionPortrait , xSizePortrait, ySizePortrait), text, style_1))
+			{
+				SendMessage("Button", SendMessageOptions.DontRequireReceiver);
+			}
+		}
+	}
+	
+	void Update () 
+	{
+		bool YES = true;
+		
+		// Escape time counts only while police are active, play is on and the car is intact.
+		if(Controller.canPlay == YES && Player_Handle.crashed == false && Controller.police == YES)
+		{
+			// Adds 10 per second, e.g. 3 seconds of chase gives 30.0.
+			Controller.policescape += 10*Time.deltaTime;
+			
+			//Police Scape up
+			if(xPositionLandScape > start_x)
+			{
+				// Slides at 4000 units a second and may overshoot start_x by one frame's step;
+				// only the landscape x moves.
+				xPositionLandScape  -= 4000*Time.deltaTime;
+			}
+		}
+		else //Police Scape down
+		{
+			if(xPositionLandScape < disabled_x)
+			{
+				xPositionLandScape  += 4000*Time.deltaTime;
+			}
+		}
+		
+		text = Controller.policescape.ToString("F1");
+	}
+}

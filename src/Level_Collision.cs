@@ -1,0 +1,23 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Level_Collision : MonoBehaviour {
+
+public Level_Collision () {
+}
+
+public virtual void Start () {
+	}
+
+public virtual void OnTriggerEnter (Collider other) {
+		if (other.tag == "Player") {
+			
+			// DontRequireReceiver lets a player object without a Crash method pass without an
+			// error.
+			other.SendMessage ("Crash", SendMessageOptions.DontRequireReceiver);
+		}
+}
+
+public virtual void Main () {
+}
+}

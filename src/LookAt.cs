@@ -1,0 +1,40 @@
+[System.Serializable]
+public class LookAt : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.Transform target;
+
+	public LookAt()
+	{
+	}
+
+	public virtual void Start()
+	{
+		// Start throws if no object named Target_Y exists.
+		this.target = UnityEngine.GameObject.Find("Target_Y").transform;
+	}
+
+	public virtual void Update()
+	{
+		// Moves x toward the target at 4 units per second; at 60 fps each step is about 0.067.
+		if (this.transform.position.x < this.target.transform.position.x - 0.01f)
+		{
+			float newX = this.transform.position.x + (float)(4 * UnityEngine.Time.deltaTime);
+			UnityEngine.Vector3 position = this.transform.position;
+			position.x = newX;
+			this.transform.position = position;
+		}
+		// Inside the band of plus or minus 0.01 around the target's x, neither branch moves the
+		// object.
+		if (this.transform.position.x > this.target.transform.position.x + 0.01f)
+		{
+			float newX = this.transform.position.x - (float)(4 * UnityEngine.Time.deltaTime);
+			UnityEngine.Vector3 position = this.transform.position;
+			position.x = newX;
+			this.transform.position = position;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,25 @@
+[System.Serializable]
+public class LookAt_Player_Object : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.Transform target;
+
+	public LookAt_Player_Object()
+	{
+	}
+
+	public virtual void Start()
+	{
+		// Start throws if no object named Target_X exists.
+		this.target = UnityEngine.GameObject.Find("Target_X").transform;
+	}
+
+	public virtual void Update()
+	{
+		// Turns to face the target again every frame.
+		this.transform.LookAt(this.target);
+	}
+
+	public virtual void Main()
+	{
+	}
+}

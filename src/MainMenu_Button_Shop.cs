@@ -1,0 +1,22 @@
+using UnityEngine;
+
+[System.Serializable]
+public class MainMenu_Button_Shop : MonoBehaviour
+{
+    public GameObject config;
+    public MainMenu_Button_Shop()
+    {
+    }
+    public virtual void Button()
+    {
+        // Goes to the Selection scene unless a question panel is open.
+        if(Controller.showingQuestion == false)
+        {
+            this.audio.Play();
+            Application.LoadLevel("Selection");
+        }
+    }
+    public virtual void Main()
+    {
+    }
+}

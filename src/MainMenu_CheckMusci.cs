@@ -1,0 +1,15 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds no behaviour and only gives the script a component type.
+/// </summary>
+[System.Serializable]
+public class MainMenu_CheckMusci : MonoBehaviour
+{
+    public MainMenu_CheckMusci()
+    {
+    }
+    public virtual void Main()
+    {
+    }
+}
