@@ -79,6 +79,7 @@ public abstract class GameTest : IDisposable
     {
         var child = new GameObject(name);
         child.transform.parent = parent.transform;
+        child.transform.localPosition = Vector3.zero;
         return child;
     }
 
