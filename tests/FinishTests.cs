@@ -82,4 +82,16 @@ public class FinishTests : GameTest
         Assert.False(Exists("scoretable_restart(Clone)") || Exists("effect_crash(Clone)"));
         Assert.True(Exists("scoretable_next(Clone)"));
     }
+
+    [Fact]
+    public void A_full_tank_of_the_first_vehicle_lasts_to_the_farthest_finish_line()
+    {
+        Controller.Player = 1;
+        RaceTo(1, out _);
+
+        for (int frame = 0; frame < 20000 && !Controller.finished && Fuel_Controller.fuel; frame++) EngineHost.Frame(0.02f);
+
+        Assert.True(Controller.finished);
+        Assert.True(Fuel_Controller.fuel);
+    }
 }

@@ -106,6 +106,16 @@ public abstract class GameTest : IDisposable
         return go.AddComponent<T>();
     }
 
+    /// <summary>An object with a sound and a GUI texture a tenth of the screen in size, centred at (x, y) as screen fractions.</summary>
+    protected static T TextureButton<T>(float x, float y = 0.5f) where T : Component, new()
+    {
+        GameObject go = Make(typeof(T).Name, x, y);
+        go.transform.localScale = new Vector3(0.1f, 0.1f, 1);
+        go.AddComponent<AudioSource>();
+        go.AddComponent<GUITexture>();
+        return go.AddComponent<T>();
+    }
+
     static void Point(float x, float y) => Input.mousePosition = new Vector3(x + 50, Screen.height - (y + 50), 0);
 
     /// <summary>The mouse released over the rect placed at (x, y), for one frame.</summary>
@@ -148,9 +158,9 @@ public abstract class GameTest : IDisposable
 
     /// <summary>
     /// A race level: the Player with its handle, sound and box, the vehicles, the tables and effects
-    /// it spawns, and the fuel and turbo controllers.
+    /// it spawns, and the fuel and turbo controllers (their inspector values unless given).
     /// </summary>
-    protected static Player_Handle Race(float fuelTank = 300, float turboCharge = 5)
+    protected static Player_Handle Race(float fuelTank = 0, float turboCharge = 0)
     {
         GameObject player = Make("Player", 1.5f);
         player.tag = "Player";
@@ -161,8 +171,10 @@ public abstract class GameTest : IDisposable
         foreach (string name in new[] { "scoretable_next", "scoretable_ending", "scoretable_restart", "score_small",
             "score_medium", "score_big", "effect_crash", "effect_powerup" })
             Set(handle, name, Prefab(name));
-        Make("Fuel").AddComponent<Fuel_Controller>().tank = fuelTank;
-        Make("Turbo").AddComponent<Turbo_Controller>().charge = turboCharge;
+        var fuel = Make("Fuel").AddComponent<Fuel_Controller>();
+        if (fuelTank > 0) fuel.tank = fuelTank;
+        var turbo = Make("Turbo").AddComponent<Turbo_Controller>();
+        if (turboCharge > 0) turbo.charge = turboCharge;
         Run(0.02f);
         return handle;
     }

@@ -54,18 +54,10 @@ public class LevelTests : GameTest
     public void Back_home_and_restart_spawn_the_loading_object_home_with_the_ad_object_restart_with_an_interstitial()
     {
         Button<Button_Back>(0).loading = Prefab("Back_Loading");
-        GameObject home = Make("Home", 0.25f, 0.5f);
-        home.transform.localScale = new Vector3(0.1f, 0.1f, 1);
-        home.AddComponent<AudioSource>();
-        home.AddComponent<GUITexture>();
-        var homeButton = home.AddComponent<ButtonHome>();
-        homeButton.ShowAds = Prefab("Ads");
-        homeButton.backGroundLoadingHome = Prefab("Home_Loading");
-        GameObject restart = Make("Restart", 0.75f, 0.5f);
-        restart.transform.localScale = new Vector3(0.1f, 0.1f, 1);
-        restart.AddComponent<AudioSource>();
-        restart.AddComponent<GUITexture>();
-        restart.AddComponent<ButtonRestart>().backGroundLoading = Prefab("Restart_Loading");
+        var home = TextureButton<ButtonHome>(0.25f);
+        home.ShowAds = Prefab("Ads");
+        home.backGroundLoadingHome = Prefab("Home_Loading");
+        TextureButton<ButtonRestart>(0.75f).backGroundLoading = Prefab("Restart_Loading");
         Run(0.02f);
 
         ClickAt(0);

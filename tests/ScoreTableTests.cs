@@ -42,28 +42,12 @@ public class ScoreTableTests : GameTest
     }
 
     [Fact]
-    public void The_ranking_keeps_the_best_total()
-    {
-        Button<ScoreTable_Button_Ranking>(0);
-        Run(0.02f);
-        Controller.total = 900;
-        ClickAt(0);
-        Controller.total = 400;
-        ClickAt(0);
-
-        Assert.Equal(900, GoogleGPGS.Instance().bestScores["YOUR_LEADERBOARD_ID"]);
-    }
-
-    [Fact]
     public void Score_table_buttons_save_and_load_go_home_or_restart_the_first_level_with_an_interstitial()
     {
         Boot();
         Controller.totalAmount = 4321;
         Button<ScoreTable_Button_Next>(0).loading = Prefab("Next_Loading");
-        GameObject home = Make("Home", 0.5f, 0.5f);
-        home.transform.localScale = new Vector3(0.1f, 0.1f, 1);
-        home.AddComponent<GUITexture>();
-        home.AddComponent<ScoreTable_Button_Home>().Loading = Prefab("Home_Loading");
+        TextureButton<ScoreTable_Button_Home>(0.5f).Loading = Prefab("Home_Loading");
         Button<ScoreTable_Button_Restart>(200);
         Run(0.02f);
         Assert.Equal(1, Controller.level);

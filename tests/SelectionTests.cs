@@ -168,11 +168,7 @@ public class SelectionTests : GameTest
 
         Application.LoadLevel("Selection");
         Run(0.02f);
-        GameObject home = Make("Home", 0.5f, 0.5f);
-        home.transform.localScale = new Vector3(0.1f, 0.1f, 1);
-        home.AddComponent<AudioSource>();
-        home.AddComponent<GUITexture>();
-        home.AddComponent<Selection_Button_Home>();
+        TextureButton<Selection_Button_Home>(0.5f);
         Run(0.02f);
         Input.mousePosition = new Vector3(960, 540, 0);
         Release();

@@ -127,8 +127,8 @@ namespace UnityEngine
 
         static Rect Draw(Rect rect, string text)
         {
-            Vector3 min = matrix.MultiplyPoint3x4(new Vector3(rect.x, rect.y));
-            Vector3 max = matrix.MultiplyPoint3x4(new Vector3(rect.x + rect.width, rect.y + rect.height));
+            Vector3 min = matrix.MultiplyPoint3x4(new Vector3(rect.x, rect.y, 0));
+            Vector3 max = matrix.MultiplyPoint3x4(new Vector3(rect.x + rect.width, rect.y + rect.height, 0));
             var screenRect = new Rect(min.x, min.y, max.x - min.x, max.y - min.y);
             EngineHost.Shown.Add((screenRect, text));
             return screenRect;
