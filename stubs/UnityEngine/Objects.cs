@@ -10,10 +10,9 @@ namespace UnityEngine
 {
     public class Object
     {
-        string objectName;
         internal bool destroyed;
 
-        public virtual string name { get => objectName; set => objectName = value; }
+        public virtual string name { get; set; }
 
         /// <summary>Copies a GameObject with its components and children into the scene.</summary>
         public static Object Instantiate(Object original) => ((GameObject)original).Clone();
