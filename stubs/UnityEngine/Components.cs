@@ -98,14 +98,28 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>A box (center, size) around its transform, used as a trigger.</summary>
+    /// <summary>
+    /// A box (center, size) around its transform, used as a trigger; center and size are local, so
+    /// the transform's world scale scales them (a mirrored object keeps its box). Rotation is left out.
+    /// </summary>
     public class Collider : Component
     {
         public Vector3 center;
         public Vector3 size = Vector3.one;
 
-        internal Vector3 Min => transform.position + center - size / 2;
-        internal Vector3 Max => transform.position + center + size / 2;
+        Vector3 Middle => transform.position + Vector3.Scale(center, transform.lossyScale);
+
+        Vector3 HalfSize
+        {
+            get
+            {
+                Vector3 scaled = Vector3.Scale(size, transform.lossyScale) / 2;
+                return new Vector3(Math.Abs(scaled.x), Math.Abs(scaled.y), Math.Abs(scaled.z));
+            }
+        }
+
+        internal Vector3 Min => Middle - HalfSize;
+        internal Vector3 Max => Middle + HalfSize;
 
         internal bool Overlaps(Collider other)
         {

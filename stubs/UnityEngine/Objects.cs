@@ -190,7 +190,7 @@ namespace UnityEngine
         public Vector3 localScale = Vector3.one;
         Quaternion localRotation = Quaternion.identity;
 
-        Vector3 lossyScale => parentTransform == null ? localScale : Vector3.Scale(parentTransform.lossyScale, localScale);
+        internal Vector3 lossyScale => parentTransform == null ? localScale : Vector3.Scale(parentTransform.lossyScale, localScale);
 
         public Vector3 position
         {
