@@ -330,8 +330,8 @@ public class Controller : MonoBehaviour
 
     public virtual IEnumerator Start()
     {
-        // This runs before GetInt, so the choice uses the in-memory music value, not the one saved
-        // in PlayerPrefs.
+        // GetInt runs first, so the choice uses the music value saved in PlayerPrefs.
+        GetInt();
         if (music == "ON")
         {
             MusicOn();
@@ -341,7 +341,6 @@ public class Controller : MonoBehaviour
             MusicOff();
         }
 
-        GetInt();
         // Keeps this object and its AudioSource alive through the MainMenu load, so the music
         // continues across scenes.
         DontDestroyOnLoad(((Component)this).transform.gameObject);
@@ -354,7 +353,7 @@ public class Controller : MonoBehaviour
 
     /// <summary>
     /// PlayerPrefs returns its default for missing keys. On a first run every unlock flag reads 0
-    /// (locked), and the controls and music strings replace their field defaults.
+    /// (locked), the controls string replaces its field default and music keeps its own.
     /// </summary>
     public virtual void GetInt()
     {
@@ -388,7 +387,7 @@ public class Controller : MonoBehaviour
         gameMode04 = PlayerPrefs.GetInt("gameMode04");
         rate = PlayerPrefs.GetInt("Rate");
         controls = PlayerPrefs.GetString("Controls");
-        music = PlayerPrefs.GetString("Music");
+        music = PlayerPrefs.GetString("Music", music);
         // A first run has no stored vehicle. 0 is raised to 1 and written back so a vehicle is
         // always selected.
         if (Player == 0)

@@ -4,7 +4,7 @@ using Xunit;
 public class BootTests : GameTest
 {
     [Fact]
-    public void Boot_plays_the_music_reads_the_saved_progress_and_loads_the_main_menu_after_six_seconds()
+    public void Boot_reads_the_saved_progress_and_music_setting_and_loads_the_main_menu_after_six_seconds()
     {
         PlayerPrefs.SetInt("TotalAmount", 5000);
         PlayerPrefs.SetInt("Record", 777);
@@ -21,7 +21,7 @@ public class BootTests : GameTest
 
         Run(5.98f);
         Assert.Null(Application.loadedLevelName);
-        Assert.True(music.isPlaying);
+        Assert.False(music.isPlaying);
         Run(0.04f);
 
         Assert.Equal("MainMenu", Application.loadedLevelName);
@@ -32,16 +32,15 @@ public class BootTests : GameTest
     }
 
     [Fact]
-    public void A_first_boot_raises_vehicle_0_to_1_and_writes_it_back_and_music_off_stops_the_music()
+    public void A_first_boot_raises_vehicle_0_to_1_and_writes_it_back_and_plays_the_music()
     {
-        Controller.music = "OFF";
         GameObject controller = Boot();
 
         Assert.Equal(1, Controller.Player);
         Assert.Equal(1, PlayerPrefs.GetInt("Player"));
         Assert.Equal(0, Controller.level);
-        Assert.Equal("", Controller.music);
-        Assert.False(controller.audio.isPlaying);
+        Assert.Equal("ON", Controller.music);
+        Assert.True(controller.audio.isPlaying);
     }
 
     [Fact]

@@ -106,7 +106,7 @@ namespace UnityEngine
 
         public static float GetFloat(string key) => Get(key, 0f);
 
-        public static string GetString(string key) => Get(key, "");
+        public static string GetString(string key, string defaultValue = "") => Get(key, defaultValue);
 
         public static void SetInt(string key, int value) => Set(key, value);
 
