@@ -69,7 +69,7 @@ public class GamePlayController : MonoBehaviour {
 			Controller.objective = 8000;
 		}
 		if (Controller.level == 6) {
-			Controller.objective = 1000;
+			Controller.objective = 10000;
 		}
 		if (Controller.level == 7) {
 			Controller.objective = 13000;

@@ -119,6 +119,14 @@ public class LevelTests : GameTest
         Assert.False(start.loaded);
         Run(1f);
         Assert.True(start.loaded);
+
+        float previous = 0;
+        for (Controller.level = 1; Controller.level <= 12; Controller.level++)
+        {
+            start.Updateobjectives();
+            Assert.True(Controller.objective > previous);
+            previous = Controller.objective;
+        }
     }
 
     [Fact]

@@ -63,7 +63,7 @@ public class ScoreTableTests : GameTest
         Assert.True(Exists("Home_Loading(Clone)"));
         Assert.False(Controller.canPlay);
         Release();
-        Assert.Equal(2, EngineHost.Live().Count(go => go.name == "Home_Loading(Clone)"));
+        Assert.Single(EngineHost.Live(), go => go.name == "Home_Loading(Clone)");
 
         ClickAt(200);
         Assert.Equal(1, AdmobAd.Instance().interstitialsShown);
