@@ -2,7 +2,7 @@
 public class Player_Color : UnityEngine.MonoBehaviour
 {
 	/// <summary>
-	/// Static, so it is shared by every instance and the initial 6 is replaced in Start.
+	/// Static, so it is shared by every instance; the initial 6 stays until a color is saved.
 	/// </summary>
 	[System.NonSerialized]
 	public static int color = 6;
@@ -13,8 +13,8 @@ public class Player_Color : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
-		// GetInt returns 0 when no color is saved, and no branch below matches 0.
-		Player_Color.color = UnityEngine.PlayerPrefs.GetInt("color");
+		// With no color saved, the current color is kept.
+		Player_Color.color = UnityEngine.PlayerPrefs.GetInt("color", Player_Color.color);
 	}
 
 	public virtual void Update()

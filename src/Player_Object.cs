@@ -17,9 +17,8 @@ public class Player_Object : MonoBehaviour {
 	public virtual void Start () {
 	    // RENAME OBJECT
 		gameObject.transform.name = "Player_Object";
-		// An unsaved key reads as 0, which matches no height below, so height keeps its current
-		// static value.
-		height_number = PlayerPrefs.GetInt ("height");
+		// With no height saved, the current choice is kept.
+		height_number = PlayerPrefs.GetInt ("height", height_number);
 	}
 	
 	//Update

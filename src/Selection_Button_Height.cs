@@ -4,7 +4,7 @@ public class Selection_Button_Height : MonoBehaviour
 {
 	public void Button () 
 	{
-		// The height value is raised before any check, so the stored value can reach 9 and 10.
+		// The height value is raised before any check; past 8 it wraps below.
 		Player_Object.height_number += 1;
 		
 		// Only values up to 8 are saved and play a sound. The save and sound are also skipped
@@ -17,8 +17,8 @@ public class Selection_Button_Height : MonoBehaviour
 			PlayerPrefs.SetInt("height",Player_Object.height_number);
 			}
 		}
-		// Past 10 the height wraps to 1 and is saved, even while a question is showing.
-		if(Player_Object.height_number > 10)
+		// Past 8 the height wraps to 1 and is saved, even while a question is showing.
+		if(Player_Object.height_number > 8)
 		{
 			Player_Object.height_number = 1;
 			PlayerPrefs.SetInt("height",Player_Object.height_number);

@@ -212,15 +212,18 @@ public class SelectionTests : GameTest
         ClickAt(400);
         ClickAt(600);
         Run(0.04f);
-        Assert.Equal((2, 2), (PlayerPrefs.GetInt("color"), PlayerPrefs.GetInt("height")));
-        Assert.Equal(167 / 255f, body.GetComponent<Renderer>().material.color.r, 3);
-        Assert.Equal(0.04f, GameObject.Find("Player_Object").transform.localPosition.y, 3);
+        Assert.Equal((8, 3), (PlayerPrefs.GetInt("color"), PlayerPrefs.GetInt("height")));
+        Assert.Equal(106 / 255f, body.GetComponent<Renderer>().material.color.r, 3);
+        Assert.Equal(0.03f, GameObject.Find("Player_Object").transform.localPosition.y, 3);
         Assert.Equal(1.04f, PlayerPrefs.GetFloat("wheel_size"), 3);
+
+        for (int press = 0; press < 6; press++) ClickAt(400);
+        Assert.Equal((1, 1), (Player_Object.height_number, PlayerPrefs.GetInt("height")));
 
         ClickAt(200);
         Run(0.02f);
-        Assert.Equal((3, 2), (Player_Color.color, PlayerPrefs.GetInt("color")));
-        Assert.Equal(110 / 255f, body.GetComponent<Renderer>().material.color.r, 3);
+        Assert.Equal((1, 8), (Player_Color.color, PlayerPrefs.GetInt("color")));
+        Assert.Equal(0f, body.GetComponent<Renderer>().material.color.r, 3);
     }
 
     [Fact]

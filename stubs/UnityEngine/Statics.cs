@@ -102,7 +102,7 @@ namespace UnityEngine
 
         static T Get<T>(string key, T missing) => values.TryGetValue(key, out object value) && value is T found ? found : missing;
 
-        public static int GetInt(string key) => Get(key, 0);
+        public static int GetInt(string key, int defaultValue = 0) => Get(key, defaultValue);
 
         public static float GetFloat(string key) => Get(key, 0f);
 
