@@ -18,7 +18,7 @@ public class Challenger_Color : MonoBehaviour
     public virtual void Start()
     {
         // The integer overload of Random.Range excludes its upper bound.
-        color = UnityEngine.Random.Range(1, 8);
+        color = UnityEngine.Random.Range(1, 9);
     }
 
     /// <summary>

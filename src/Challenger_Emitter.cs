@@ -61,8 +61,8 @@ public class Challenger_Emitter : MonoBehaviour
         // The flag is consumed in the same frame it is seen, so one pass starts one Emitt.
         if (emitt == isTrue)
         {
-            speed_top += 0.4f;
             StartCoroutine(Emitt());
+            speed_top += 0.4f;
             emitt = false;
         }
     }
@@ -70,7 +70,7 @@ public class Challenger_Emitter : MonoBehaviour
     public virtual IEnumerator Emitt()
     {
         // Runs as soon as StartCoroutine is called, before the first yield. Example: a player top
-        // speed of 30 gives rivals 36.
+        // speed of 30 gives rivals 36, and Update then adds 0.4.
         speed_top = Player_Handle.speed_top * 1.2f;
         // Waits a whole number of seconds from 4 to 9 before spawning.
         yield return new WaitForSeconds((float) UnityEngine.Random.Range(4, 10));
