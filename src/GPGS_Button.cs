@@ -31,8 +31,8 @@ public class GPGS_Button : MonoBehaviour {
 			scaleY.y = y;
 			transform.localScale = scaleY;
 		} else {
-			// Otherwise the scale is set to zero on x and y, which hides the texture until it is
-			// pressed again.
+			// Otherwise the scale goes back to zero on x and y, which leaves the texture at its
+			// pixelInset size.
 			int x = 0;
 			Vector3 scaleX = transform.localScale;
 			scaleX.x = x;
