@@ -33,11 +33,10 @@ public class BackGround : MonoBehaviour
     /// </summary>
     public virtual void LateUpdate()
     {
-        bool value = true;
         // Following stops while crashed, which leaves the backdrop where it was.
         if (!Player_Handle.crashed)
         {
-            if (x == value)
+            if (x == true)
             {
                 float targetX = Player.transform.position.x + xDistance;
                 Vector3 position = base.transform.position;
@@ -45,7 +44,7 @@ public class BackGround : MonoBehaviour
                 base.transform.position = position;
             }
 
-            if (y == value)
+            if (y == true)
             {
                 float targetY = Player.transform.position.y + yDistance;
                 Vector3 position2 = base.transform.position;
@@ -53,7 +52,7 @@ public class BackGround : MonoBehaviour
                 base.transform.position = position2;
             }
 
-            if (z == value)
+            if (z == true)
             {
                 float targetZ = Player.transform.position.z + zDistance;
                 Vector3 position3 = base.transform.position;

@@ -8,8 +8,7 @@ public class Buildings_Height : MonoBehaviour
     }
     public virtual void Start()
     {
-        var go = true;
-        if(Controller.canPlay == go)
+        if(Controller.canPlay == true)
         {
             // Only while Controller.canPlay is true does each building get a random height between
             // -0.739 and 2.371.

@@ -40,8 +40,6 @@ public class Button_Camera : MonoBehaviour
 
 	public void OnGUI (){
 		
-		bool cP = true;
-		
 		GUI.depth = depth;
 		
 		GUI.skin = guiSkin;
@@ -53,7 +51,7 @@ public class Button_Camera : MonoBehaviour
 		GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (rx, ry, 1));
 		
 		// The button is drawn only while Controller.canPlay is true.
-		if(Controller.canPlay == cP){
+		if(Controller.canPlay == true){
 			// A screen exactly 800 wide counts as landscape even in portrait orientation.
 			if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeRight
 				|| Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.LandscapeLeft ) {
@@ -75,11 +73,9 @@ public class Button_Camera : MonoBehaviour
 
 	public void Update () {
 		
-		bool crashedU = true;
-		
 		// On a crash while in the second view, switch back once; crashed stops the switch from
 		// repeating every frame.
-		if(Player_Handle.crashed == crashedU){
+		if(Player_Handle.crashed == true){
 			if(cam == 2 && !crashed){
 				crashed = true;
 				Button();

@@ -16,13 +16,12 @@ public class Camera_Point : MonoBehaviour
 
     public virtual void Update()
     {
-        var isTrue = true;
 
-        if (Controller.canPlay == isTrue)
+        if (Controller.canPlay == true)
         {
             // Turbo moves the camera back 0.4 units/s until its local z reaches -0.2. The check
             // reads the local position but the step moves the world position.
-            if (Player_Handle.turbo == isTrue)
+            if (Player_Handle.turbo == true)
             if (!(transform.localPosition.z <= -0.2f))
             {
                 var movedZ = transform.position.z - 0.4f * Time.deltaTime;
@@ -46,7 +45,7 @@ public class Camera_Point : MonoBehaviour
 
         // run grows 10 per second and stops at 20, so the crash push lasts about 2 s and moves the
         // camera about 16 units (8 units/s).
-        if (Player_Handle.crashed == isTrue && !(run >= 20))
+        if (Player_Handle.crashed == true && !(run >= 20))
         {
             var movedZ = transform.position.z + 8 * Time.deltaTime;
             var movedPos = transform.position;

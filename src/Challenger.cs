@@ -68,11 +68,10 @@ public class Challenger : MonoBehaviour
 
     public virtual void Update()
     {
-        var isTrue = true;
 
         // After the emitter's 10 s start delay, speed is pinned to the shared top speed until this
         // rival is passed.
-        if (Challenger_Emitter.canRun == isTrue)
+        if (Challenger_Emitter.canRun == true)
             if (!surpassed)
             speed = Challenger_Emitter.speed_top;
 
@@ -83,7 +82,7 @@ public class Challenger : MonoBehaviour
 
         // Before that delay ends, the rival accelerates by 10 units/s each second up to its own
         // speed_top.
-        if (Controller.canPlay == isTrue)
+        if (Controller.canPlay == true)
             if (!Challenger_Emitter.canRun)
             if (!surpassed)
             if (!(speed >= speed_top))
@@ -125,7 +124,7 @@ public class Challenger : MonoBehaviour
         }
 
         // A passed rival loses 20 units/s of speed each second until it is destroyed.
-        if (surpassed == isTrue)
+        if (surpassed == true)
         speed -= 20 * Time.deltaTime;
 
         // Keeps the rival at most 50 units ahead by pulling it back to 49 when it gets further

@@ -54,12 +54,11 @@ public class Challenger_Emitter : MonoBehaviour
 
     public virtual void Update()
     {
-        var isTrue = true;
         // Reset every frame, so rivals from Emitt always spawn 50 units ahead of the player.
         distance = 50;
 
         // The flag is consumed in the same frame it is seen, so one pass starts one Emitt.
-        if (emitt == isTrue)
+        if (emitt == true)
         {
             StartCoroutine(Emitt());
             speed_top += 0.4f;

@@ -11,8 +11,7 @@ public class Controller_Score_New : MonoBehaviour {
 	void Update () {
 		// Shows the score only while play is on and the player has not crashed, so it freezes at
 		// the crash value.
-		bool cP = true;
-		if(Controller.canPlay == cP){
+		if(Controller.canPlay == true){
 			if(!Player_Handle.crashed)
 			guiText.text = (Controller.score).ToString();
 		}

@@ -4,8 +4,7 @@ public class Destroy_Random : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		bool cP = true;
-		if(Controller.canPlay == cP){
+		if(Controller.canPlay == true){
 			// The max is exclusive, so 7 of the 9 values (1 to 9) remove the object, about 78
 			// percent.
 			if(Random.Range(1, 10) < 8)

@@ -54,10 +54,9 @@ public class FinishLine : MonoBehaviour {
 
 	public void OnTriggerEnter (Collider other) {
 		if (other.tag == "Player") {
-			bool goodCondition = true;
 
 			// Either outcome clears the police flag before the player is notified.
-			if (win == goodCondition) {
+			if (win == true) {
 				Controller.police = false;
 				other.SendMessage ("Finish_Win", SendMessageOptions.DontRequireReceiver);
 			} else {

@@ -25,24 +25,22 @@ public class FollowPlayer : MonoBehaviour {
 	// Update is called once per frame
 	void LateUpdate () {
 		
-		bool ji = true;
-		
 		// Stops following once the player crashes, leaving the object where it was.
 		if(!Player_Handle.crashed){
 			
-			if (x == ji) {
+			if (x == true) {
 				Vector3 pos = transform.position;
 				pos.x = (Player.transform.position.x) + xDistance;
 				transform.position = pos;
 			}
 			
-			if (y == ji) {
+			if (y == true) {
 				Vector3 pos = transform.position;
 				pos.y = (Player.transform.position.y) + yDistance;
 				transform.position = pos;
 			}
 			
-			if (z == ji) {
+			if (z == true) {
 				
 				
 				Vector3 pos = transform.position;

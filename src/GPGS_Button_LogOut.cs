@@ -27,7 +27,6 @@ public class GPGS_Button_LogOut : MonoBehaviour {
 	/// Same layout as the login button, but the message is sent only while signed in.
 	/// </summary>
 	void OnGUI (){
-		bool target = true;
 		GUI.depth = depth; 
 		GUI.skin = guiSkin;
 		
@@ -51,9 +50,8 @@ public class GPGS_Button_LogOut : MonoBehaviour {
 		{
 			if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), "", style_1))
 			{
-				// target is always true here, so this test just checks that the player is signed
-				// in.
-				if (Controller.gpgsLogged == target) {
+				// Logout is only requested while signed in.
+				if (Controller.gpgsLogged == true) {
 					SendMessage ("Button", SendMessageOptions.DontRequireReceiver);
 				}
 			}
@@ -63,7 +61,7 @@ public class GPGS_Button_LogOut : MonoBehaviour {
 		//entende o portrait
 		else {
 			if (GUI.Button (new Rect (xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), "", style_1)) {
-				if (Controller.gpgsLogged == target) {
+				if (Controller.gpgsLogged == true) {
 					SendMessage ("Button", SendMessageOptions.DontRequireReceiver);
 				}
 			}

@@ -85,8 +85,7 @@ public class GUI_Texture_Info : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (start == flag && !(xPositionLandScape >= start_x))
+		if (start == true && !(xPositionLandScape >= start_x))
 		{
 			// 10000 design units per second, e.g. about 167 per frame at 60 fps, so -1000 to a
 			// target of 500 takes about nine frames.

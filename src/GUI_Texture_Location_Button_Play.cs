@@ -26,7 +26,6 @@ public class GUI_Texture_Location_Button_Play : MonoBehaviour
     /// </summary>
     public virtual void OnGUI()
     {
-        var yes = true;
         GUI.depth = depth;
         GUI.skin = guiSkin;
         // For example, on a 1280x720 screen rx and ry are both 0.6667, so a design x of 300 draws
@@ -35,7 +34,7 @@ public class GUI_Texture_Location_Button_Play : MonoBehaviour
         float ry = Screen.height/native_height;
         GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (rx, ry, 1));
         // When button is false, nothing is drawn and no click is sent.
-        if(button == yes)
+        if(button == true)
         if(Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)
         {
             if( GUI.Button( new Rect( xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape ), "", style_1  ))

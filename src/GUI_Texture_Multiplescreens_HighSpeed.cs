@@ -56,8 +56,7 @@ public class GUI_Texture_Multiplescreens_HighSpeed : MonoBehaviour
     }
     public virtual void Update()
     {
-        var go = true;
-        if(Controller.canPlay == go && Player_Handle.crashed == false)
+        if(Controller.canPlay == true && Player_Handle.crashed == false)
         {
             if(Player_Handle.speed > 204)
             {

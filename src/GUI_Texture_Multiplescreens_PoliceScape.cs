@@ -55,8 +55,7 @@ public class GUI_Texture_Multiplescreens_PoliceScape : MonoBehaviour
     }
     public virtual void Update()
     {
-        var go = true;
-        if(Controller.canPlay == go && Player_Handle.crashed == false && Controller.police == go)
+        if(Controller.canPlay == true && Player_Handle.crashed == false && Controller.police == true)
         {
             // It moves 4000 design pixels per second, so crossing from 3000 to a rest point near
             // 1000 takes about half a second, and it may overshoot by one frame's step.

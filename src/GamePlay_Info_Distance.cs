@@ -47,9 +47,8 @@ public class GamePlay_Info_Distance : MonoBehaviour
 	
 	void Update () 
 	{	
-		bool YES = true;
 		
-		if(Controller.canPlay == YES && Player_Handle.crashed == false)
+		if(Controller.canPlay == true && Player_Handle.crashed == false)
 		{
 			// Distance grows at twice the player's speed per second, only while play is on and the
 			// car is intact, so the figure freezes on a crash.

@@ -57,11 +57,10 @@ public class GamePlay_Info_HighSpeed : MonoBehaviour
 	
 	void Update () 
 	{	
-		bool YES = true;
 		
 		// The bonus builds only above speed 204; dropping below it, crashing or stopping play
 		// slides the label back out.
-		if(Controller.canPlay == YES && Player_Handle.crashed == false && Player_Handle.speed > 204)
+		if(Controller.canPlay == true && Player_Handle.crashed == false && Player_Handle.speed > 204)
 		{
 			// Ten percent of speed per second, e.g. speed 250 adds 25 a second.
 			Controller.highspeed += Player_Handle.speed*.1f*Time.deltaTime;

@@ -52,13 +52,12 @@ public class GamePlay_Info_Level : MonoBehaviour
 	
 	void Update () 
 	{
-		bool YES = true;
 		
 		text = Controller.level.ToString("F0");
 		
 		// Once play starts the whole parent object is removed, so this label only shows before the
 		// run begins.
-		if(Controller.canPlay == YES)
+		if(Controller.canPlay == true)
 		{
 			// Destroy needs a parent transform; without one this throws every frame.
 			Destroy(transform.parent.gameObject);

@@ -56,10 +56,9 @@ public class GamePlay_Info_PoliceScape : MonoBehaviour
 	
 	void Update () 
 	{
-		bool YES = true;
 		
 		// Escape time counts only while police are active, play is on and the car is intact.
-		if(Controller.canPlay == YES && Player_Handle.crashed == false && Controller.police == YES)
+		if(Controller.canPlay == true && Player_Handle.crashed == false && Controller.police == true)
 		{
 			// Adds 10 per second, e.g. 3 seconds of chase gives 30.0.
 			Controller.policescape += 10*Time.deltaTime;

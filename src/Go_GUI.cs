@@ -73,8 +73,7 @@ public class Go_GUI : MonoBehaviour {
 	}
 	
 	public virtual void  Update (){
-		var ai = true;
-		if(start == ai)
+		if(start == true)
 		{
 			// At 8000 per second, sliding from 3000 to an x of 100 takes about 0.36 seconds.
 			if(xPositionLandScape > start_x)

@@ -6,9 +6,8 @@ public class HeadLights : MonoBehaviour {
 // Update is called once per frame
 public void Update () {
 
-	bool im = true;
 	// Headlights are switched off while crashed and switched back on once crashed clears.
-	if (Player_Handle.crashed == im) {
+	if (Player_Handle.crashed == true) {
 	renderer.enabled = false;
 	}
 	if (Player_Handle.crashed == false) {

@@ -7,10 +7,9 @@ public RotateWheels () {
 }
 
 public virtual void Update () {
-		bool go = true;
 		// While play is allowed, the wheel's x angle jumps each frame to a random whole degree
 		// from 299 to 313, giving a shake.
-		if (Controller.canPlay == go) {
+		if (Controller.canPlay == true) {
 			
 			int randomAngle = Random.Range(299, 314);
 			Vector3 euler = transform.eulerAngles;

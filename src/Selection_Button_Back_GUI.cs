@@ -25,8 +25,6 @@ public class Selection_Button_Back_GUI : MonoBehaviour {
 
 	public void OnGUI () {
 
-		bool goodCondition = true;
-
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
 		
@@ -43,7 +41,7 @@ public class Selection_Button_Back_GUI : MonoBehaviour {
 				Button ();
 			}
 		} else {
-			if (buttonActive == goodCondition) {
+			if (buttonActive == true) {
 				if (GUI.Button (new Rect (xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), string.Empty, style_1)) {
 					Button ();
 				}

@@ -17,7 +17,6 @@ public bool buttonActive = true;
 
  void  OnGUI ()
 {
-bool x = true;
 GUI.depth = depth;
 GUI.skin = guiSkin;
 float h = Screen.width / native_width;
@@ -25,7 +24,7 @@ float v = Screen.height / native_height;
 GUI.matrix = Matrix4x4.TRS(new Vector3(0,0,0), Quaternion.identity, new Vector3(h, v, 1));
 // Drawn only when buttonActive is true, which Update ties to the selected character number being
 // above 1.
-if (buttonActive == x) if ((Screen.width == 800) || (Screen.orientation == ScreenOrientation.LandscapeLeft) || (Screen.orientation == ScreenOrientation.LandscapeLeft) || (Screen.orientation == ScreenOrientation.LandscapeRight)) { if(GUI.Button(new Rect(xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),"",style_1))
+if (buttonActive == true) if ((Screen.width == 800) || (Screen.orientation == ScreenOrientation.LandscapeLeft) || (Screen.orientation == ScreenOrientation.LandscapeLeft) || (Screen.orientation == ScreenOrientation.LandscapeRight)) { if(GUI.Button(new Rect(xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),"",style_1))
 {
 // Forwards the press to any Button method on this GameObject; without a receiver nothing happens
 // and no error is raised.

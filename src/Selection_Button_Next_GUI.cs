@@ -20,7 +20,6 @@ public class Selection_Button_Next_GUI : MonoBehaviour
 	public bool buttonActive = true;
 	public void OnGUI ()
 	{
-		bool x = true;
 
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
@@ -37,7 +36,7 @@ public class Selection_Button_Next_GUI : MonoBehaviour
 		if (((Screen.width == 800)) || ((Screen.orientation) == ScreenOrientation.Landscape) || ((Screen.orientation) == ScreenOrientation.LandscapeLeft) || ((Screen.orientation) == ScreenOrientation.LandscapeRight)) {
             if (GUI.Button (new Rect (xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), string.Empty, style_1))
                 Button ();
-		} else if (buttonActive == x) {
+		} else if (buttonActive == true) {
             if (GUI.Button (new Rect (xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), string.Empty, style_1))
                 Button ();
 		}

@@ -27,7 +27,6 @@ public class Selection_Button_Right_GUI : MonoBehaviour
 
 	public void OnGUI ()
 	{
-		bool x = true;
 
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
@@ -37,7 +36,7 @@ public class Selection_Button_Right_GUI : MonoBehaviour
 
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3 (Width, Height, 1));
 
-        if (buttonActive == x)
+        if (buttonActive == true)
         {
             if (((Screen.width == 800)) || ((Screen.orientation) == ScreenOrientation.Landscape) || ((Screen.orientation) == ScreenOrientation.LandscapeLeft) || ((Screen.orientation) == ScreenOrientation.LandscapeRight))
             {

@@ -17,13 +17,12 @@ public bool button = true;
 
  void  OnGUI ()
 {
-bool x = true;
 GUI.depth = depth;
 GUI.skin = guiSkin;
 float h = Screen.width / native_width;
 float v = Screen.height / native_height;
 GUI.matrix = Matrix4x4.TRS(new Vector3(0,0,0), Quaternion.identity, new Vector3(h, v, 1));
-if (button == x) if ((Screen.width == 800) || (Screen.orientation == ScreenOrientation.LandscapeLeft) || (Screen.orientation == ScreenOrientation.LandscapeLeft) || (Screen.orientation == ScreenOrientation.LandscapeRight)) { if(GUI.Button(new Rect(xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),"",style_1))
+if (button == true) if ((Screen.width == 800) || (Screen.orientation == ScreenOrientation.LandscapeLeft) || (Screen.orientation == ScreenOrientation.LandscapeLeft) || (Screen.orientation == ScreenOrientation.LandscapeRight)) { if(GUI.Button(new Rect(xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),"",style_1))
 {
 // Delivered to a Button method on this same GameObject; no receiver is required.
 SendMessage("Button", SendMessageOptions.DontRequireReceiver);

@@ -12,11 +12,9 @@ public void Start () {
 // Update is called once per frame
 public void Update () {
 
-	bool im = true;
-
 	// All three flags must be true at once; if any one is false, the flame is hidden.
-	if (Controller.canPlay == im && Player_Handle.turbo == im && Turbo_Controller.turbo_available == im) {	
-		if (Controller.canPlay == im) {
+	if (Controller.canPlay == true && Player_Handle.turbo == true && Turbo_Controller.turbo_available == true) {	
+		if (Controller.canPlay == true) {
 		renderer.enabled = true;
 		}
 	

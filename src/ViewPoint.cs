@@ -5,8 +5,7 @@ public class ViewPoint : MonoBehaviour {
 
 	// Update is called once per frame
 	public void Update () {
-		bool im = true;
-		if (Player_Handle.crashed == im)
+		if (Player_Handle.crashed == true)
 		{
 			// The test uses local z but the move uses world z; movement stops once local z reaches
 			// 10.

@@ -29,7 +29,6 @@ public class WarningLowFuel : MonoBehaviour
 
 	public void OnGUI ()
 	{
-		bool x = true;
 
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
@@ -40,7 +39,7 @@ public class WarningLowFuel : MonoBehaviour
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3 (Width, Height, 1));
 
 		// Drawn only during the "on" half of each blink.
-		if (warning == x) {
+		if (warning == true) {
 			if (((Screen.width == 800)) || ((Screen.orientation) == ScreenOrientation.Landscape) || ((Screen.orientation) == ScreenOrientation.LandscapeLeft) || ((Screen.orientation) == ScreenOrientation.LandscapeRight)) {
 				if (GUI.Button (new Rect (xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), string.Empty, style_1)) SendMessage ("Button", SendMessageOptions.DontRequireReceiver);
 			} else {
@@ -51,14 +50,13 @@ public class WarningLowFuel : MonoBehaviour
 
 	public virtual IEnumerator Warning ()
 	{
-		bool x = true;
 		for (;;) {
 
 			// While fuel is low, the warning flips every 0.4 s, a 0.8 s on/off cycle. Otherwise it
 			// is forced off within 0.4 s.
 			yield return new WaitForSeconds (0.4f);
-			if (Fuel_Controller.lowFuel == x) {
-				if (warning == x)
+			if (Fuel_Controller.lowFuel == true) {
+				if (warning == true)
 					warning = false;
 				else
 					warning = true;
