@@ -144,7 +144,7 @@ public class Challenger : MonoBehaviour
         player.SendMessage("Challenger_Surpass", SendMessageOptions.DontRequireReceiver);
         // Tells the emitter to schedule the next rival.
         Challenger_Emitter.emitt = true;
-        yield return new WaitForSeconds((float) 2);
+        yield return new WaitForSeconds(2);
         Destroy(gameObject);
     }
 

@@ -28,27 +28,27 @@ public class Challenger_Color : MonoBehaviour
     public virtual void Update()
     {
         if (color == 1)
-        GetComponent<Renderer>().material.color = new Color32(((byte)0), ((byte)0), ((byte)0), ((byte)255));
+        GetComponent<Renderer>().material.color = new Color32(0, 0, 0, 255);
         
         if (color == 2)
-        GetComponent<Renderer>().material.color = new Color32(((byte)167), ((byte)46), ((byte)0), ((byte)255));
+        GetComponent<Renderer>().material.color = new Color32(167, 46, 0, 255);
         
         if (color == 3)
-        GetComponent<Renderer>().material.color = new Color32(((byte)110), ((byte)110), ((byte)110), ((byte)255));
+        GetComponent<Renderer>().material.color = new Color32(110, 110, 110, 255);
         
         if (color == 4)
-        GetComponent<Renderer>().material.color = new Color32(((byte)51), ((byte)3), ((byte)70), ((byte)255));
+        GetComponent<Renderer>().material.color = new Color32(51, 3, 70, 255);
         
         if (color == 5)
-        GetComponent<Renderer>().material.color = new Color32(((byte)131), ((byte)0), ((byte)0), ((byte)255));
+        GetComponent<Renderer>().material.color = new Color32(131, 0, 0, 255);
         
         if (color == 6)
-        GetComponent<Renderer>().material.color = new Color32(((byte)131), ((byte)107), ((byte)0), ((byte)255));
+        GetComponent<Renderer>().material.color = new Color32(131, 107, 0, 255);
         
         if (color == 7)
-        GetComponent<Renderer>().material.color = new Color32(((byte)6), ((byte)32), ((byte)76), ((byte)255));
+        GetComponent<Renderer>().material.color = new Color32(6, 32, 76, 255);
         
         if (color == 8)
-        GetComponent<Renderer>().material.color = new Color32(((byte)106), ((byte)139), ((byte)0), ((byte)255));
+        GetComponent<Renderer>().material.color = new Color32(106, 139, 0, 255);
     }
 }

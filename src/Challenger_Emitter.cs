@@ -48,7 +48,7 @@ public class Challenger_Emitter : MonoBehaviour
         spawnPos = challengerObject2.transform.position;
         spawnPos.z = spawnZ;
         challengerObject2.transform.position = spawnPos;
-        yield return new WaitForSeconds((float) 10);
+        yield return new WaitForSeconds(10);
         canRun = true;
     }
 
@@ -72,7 +72,7 @@ public class Challenger_Emitter : MonoBehaviour
         // speed of 30 gives rivals 36, and Update then adds 0.4.
         speed_top = Player_Handle.speed_top * 1.2f;
         // Waits a whole number of seconds from 4 to 9 before spawning.
-        yield return new WaitForSeconds((float) UnityEngine.Random.Range(4, 10));
+        yield return new WaitForSeconds(UnityEngine.Random.Range(4, 10));
         var challengerObject = (GameObject) (Instantiate(challenger[UnityEngine.Random.Range(0, challengerQTY)]));
         challengerObject.transform.name = "Challenger";
         var spawnX = transform.position.x;

@@ -341,7 +341,7 @@ public class Controller : MonoBehaviour
 
         // Keeps this object and its AudioSource alive through the MainMenu load, so the music
         // continues across scenes.
-        DontDestroyOnLoad(((Component)this).transform.gameObject);
+        DontDestroyOnLoad(transform.gameObject);
         // -1 is SleepTimeout.NeverSleep, which keeps the screen on while the game runs.
         Screen.sleepTimeout = -1;
         // Holds the loading scene for six seconds before switching to the main menu.
@@ -355,7 +355,7 @@ public class Controller : MonoBehaviour
     /// </summary>
     public virtual void GetInt()
     {
-        totalAmount = (float)PlayerPrefs.GetInt("TotalAmount");
+        totalAmount = PlayerPrefs.GetInt("TotalAmount");
         record = PlayerPrefs.GetInt("Record");
         Player = PlayerPrefs.GetInt("Player");
         Player02 = PlayerPrefs.GetInt("Player02");
@@ -476,12 +476,12 @@ public class Controller : MonoBehaviour
     /// </summary>
     public virtual void MusicOn()
     {
-        ((Component)this).audio.Play();
+        audio.Play();
     }
 
     public virtual void MusicOff()
     {
-        ((Component)this).audio.Stop();
+        audio.Stop();
     }
 
     public virtual void Main()

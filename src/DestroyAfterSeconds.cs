@@ -13,7 +13,7 @@ public class DestroyAfterSeconds : MonoBehaviour
     public virtual IEnumerator Start()
     {
         yield return new WaitForSeconds(seconds);
-        Destroy(((Component)this).gameObject);
+        Destroy(gameObject);
     }
 
     public virtual void Main()

@@ -18,7 +18,7 @@ public class LookAt : UnityEngine.MonoBehaviour
 		// Moves x toward the target at 4 units per second; at 60 fps each step is about 0.067.
 		if (this.transform.position.x < this.target.transform.position.x - 0.01f)
 		{
-			float newX = this.transform.position.x + (float)(4 * UnityEngine.Time.deltaTime);
+			float newX = this.transform.position.x + 4 * UnityEngine.Time.deltaTime;
 			UnityEngine.Vector3 position = this.transform.position;
 			position.x = newX;
 			this.transform.position = position;
@@ -27,7 +27,7 @@ public class LookAt : UnityEngine.MonoBehaviour
 		// object.
 		if (this.transform.position.x > this.target.transform.position.x + 0.01f)
 		{
-			float newX = this.transform.position.x - (float)(4 * UnityEngine.Time.deltaTime);
+			float newX = this.transform.position.x - 4 * UnityEngine.Time.deltaTime;
 			UnityEngine.Vector3 position = this.transform.position;
 			position.x = newX;
 			this.transform.position = position;

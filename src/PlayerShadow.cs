@@ -14,18 +14,15 @@ public class PlayerShadow : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		int angleX = 0;
 		// eulerAngles returns a copy, so the copy must be assigned back to take effect.
 		UnityEngine.Vector3 angles = this.transform.eulerAngles;
-		angles.x = (float)angleX;
+		angles.x = 0;
 		this.transform.eulerAngles = angles;
-		int angleY = 0;
 		angles = this.transform.eulerAngles;
-		angles.y = (float)angleY;
+		angles.y = 0;
 		this.transform.eulerAngles = angles;
-		int angleZ = 0;
 		angles = this.transform.eulerAngles;
-		angles.z = (float)angleZ;
+		angles.z = 0;
 		this.transform.eulerAngles = angles;
 	}
 

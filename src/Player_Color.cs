@@ -23,35 +23,35 @@ public class Player_Color : UnityEngine.MonoBehaviour
 		// color is fully opaque.
 		if (Player_Color.color == 1)
 		{
-			this.renderer.material.color = new UnityEngine.Color32((byte)0, (byte)0, (byte)0, (byte)255);
+			this.renderer.material.color = new UnityEngine.Color32(0, 0, 0, 255);
 		}
 		if (Player_Color.color == 2)
 		{
-			this.renderer.material.color = new UnityEngine.Color32((byte)167, (byte)46, (byte)0, (byte)255);
+			this.renderer.material.color = new UnityEngine.Color32(167, 46, 0, 255);
 		}
 		if (Player_Color.color == 3)
 		{
-			this.renderer.material.color = new UnityEngine.Color32((byte)110, (byte)110, (byte)110, (byte)255);
+			this.renderer.material.color = new UnityEngine.Color32(110, 110, 110, 255);
 		}
 		if (Player_Color.color == 4)
 		{
-			this.renderer.material.color = new UnityEngine.Color32((byte)51, (byte)3, (byte)70, (byte)255);
+			this.renderer.material.color = new UnityEngine.Color32(51, 3, 70, 255);
 		}
 		if (Player_Color.color == 5)
 		{
-			this.renderer.material.color = new UnityEngine.Color32((byte)131, (byte)0, (byte)0, (byte)255);
+			this.renderer.material.color = new UnityEngine.Color32(131, 0, 0, 255);
 		}
 		if (Player_Color.color == 6)
 		{
-			this.renderer.material.color = new UnityEngine.Color32((byte)131, (byte)107, (byte)0, (byte)255);
+			this.renderer.material.color = new UnityEngine.Color32(131, 107, 0, 255);
 		}
 		if (Player_Color.color == 7)
 		{
-			this.renderer.material.color = new UnityEngine.Color32((byte)6, (byte)32, (byte)76, (byte)255);
+			this.renderer.material.color = new UnityEngine.Color32(6, 32, 76, 255);
 		}
 		if (Player_Color.color == 8)
 		{
-			this.renderer.material.color = new UnityEngine.Color32((byte)106, (byte)139, (byte)0, (byte)255);
+			this.renderer.material.color = new UnityEngine.Color32(106, 139, 0, 255);
 		}
 	}
 

@@ -69,7 +69,7 @@ public class Player_Wheel : MonoBehaviour {
 		if (wheel_update > 0) { wheel_update--; WheelUpdate(); }
 		
 		// TRANSFORMA EM FUNÇÃO DA ESCOLHA
-		float dispX = (float)0.9;
+		float dispX = 0.9f;
 		transform.localScale = new Vector3 (dispX, transform.localScale.y,transform.localScale.z);
 		float dispY = wheel_size;
 		transform.localScale = new Vector3 (transform.localScale.x, dispY,transform.localScale.z);
