@@ -47,17 +47,17 @@ public class BackGround : MonoBehaviour
             if (y == true)
             {
                 float targetY = Player.transform.position.y + yDistance;
-                Vector3 position2 = base.transform.position;
-                position2.y = targetY;
-                base.transform.position = position2;
+                Vector3 position = base.transform.position;
+                position.y = targetY;
+                base.transform.position = position;
             }
 
             if (z == true)
             {
                 float targetZ = Player.transform.position.z + zDistance;
-                Vector3 position3 = base.transform.position;
-                position3.z = targetZ;
-                base.transform.position = position3;
+                Vector3 position = base.transform.position;
+                position.z = targetZ;
+                base.transform.position = position;
             }
         }
     }

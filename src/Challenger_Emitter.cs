@@ -38,16 +38,16 @@ public class Challenger_Emitter : MonoBehaviour
         player = GameObject.Find("Player");
         speed = 1f;
         speed_top = 38;
-        var challengerObject2 = (GameObject) Instantiate(challenger[UnityEngine.Random.Range(0, challengerQTY)]);
-        challengerObject2.transform.name = "Challenger";
+        var challengerObject = (GameObject) Instantiate(challenger[UnityEngine.Random.Range(0, challengerQTY)]);
+        challengerObject.transform.name = "Challenger";
         var spawnX = transform.position.x;
-        var spawnPos = challengerObject2.transform.position;
+        var spawnPos = challengerObject.transform.position;
         spawnPos.x = spawnX;
-        challengerObject2.transform.position = spawnPos;
+        challengerObject.transform.position = spawnPos;
         var spawnZ = player.transform.position.z;
-        spawnPos = challengerObject2.transform.position;
+        spawnPos = challengerObject.transform.position;
         spawnPos.z = spawnZ;
-        challengerObject2.transform.position = spawnPos;
+        challengerObject.transform.position = spawnPos;
         yield return new WaitForSeconds(10);
         canRun = true;
     }

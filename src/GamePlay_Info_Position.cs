@@ -60,9 +60,9 @@ public class GamePlay_Info_Position : MonoBehaviour
 		GUI.skin = guiSkin;
 		// Design units to pixels, e.g. a 960×540 screen gives 0.5 on each axis, so every rect
 		// below is in 1920×1080 units.
-		float num = Screen.width / native_width;
-		float num2 = Screen.height / native_height;
-		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(num, num2, 1f));
+		float rx = Screen.width / native_width;
+		float ry = Screen.height / native_height;
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(rx, ry, 1f));
 		// An 800-pixel-wide screen or a landscape orientation uses the landscape rect; anything
 		// else uses the portrait rect.
 		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)

@@ -25,11 +25,11 @@ public class Level_Creator : MonoBehaviour
         {
             // The int overload of Random.Range excludes its upper bound, so with levelQTY 3 the
             // picks are 0 to 2, and level needs at least levelQTY entries.
-            GameObject f = (GameObject)Instantiate(level[Random.Range(0, levelQTY)]);
+            GameObject segment = (GameObject)Instantiate(level[Random.Range(0, levelQTY)]);
             var p = Controller.levelPositionZ + distance;
-            Vector3 v = f.transform.position;
+            Vector3 v = segment.transform.position;
             v.z = p;
-            f.transform.position = v;
+            segment.transform.position = v;
             Destroy(this.gameObject);
         }
     }
