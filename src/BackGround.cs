@@ -38,26 +38,23 @@ public class BackGround : MonoBehaviour
         {
             if (x == true)
             {
-                float targetX = Player.transform.position.x + xDistance;
-                Vector3 position = base.transform.position;
-                position.x = targetX;
-                base.transform.position = position;
+                Vector3 position = transform.position;
+                position.x = Player.transform.position.x + xDistance;
+                transform.position = position;
             }
 
             if (y == true)
             {
-                float targetY = Player.transform.position.y + yDistance;
-                Vector3 position = base.transform.position;
-                position.y = targetY;
-                base.transform.position = position;
+                Vector3 position = transform.position;
+                position.y = Player.transform.position.y + yDistance;
+                transform.position = position;
             }
 
             if (z == true)
             {
-                float targetZ = Player.transform.position.z + zDistance;
-                Vector3 position = base.transform.position;
-                position.z = targetZ;
-                base.transform.position = position;
+                Vector3 position = transform.position;
+                position.z = Player.transform.position.z + zDistance;
+                transform.position = position;
             }
         }
     }

@@ -12,9 +12,8 @@ public class Buildings_Height : MonoBehaviour
         {
             // Only while Controller.canPlay is true does each building get a random height between
             // -0.739 and 2.371.
-            var h = Random.Range(-0.739f, 2.371f);
             Vector3 v = this.transform.position;
-            v.y = h;
+            v.y = Random.Range(-0.739f, 2.371f);
             this.transform.position = v;
         }
     }

@@ -24,9 +24,8 @@ public class Camera_Point : MonoBehaviour
             if (Player_Handle.turbo == true)
             if (!(transform.localPosition.z <= -0.2f))
             {
-                var movedZ = transform.position.z - 0.4f * Time.deltaTime;
                 var movedPos = transform.position;
-                movedPos.z = movedZ;
+                movedPos.z = transform.position.z - 0.4f * Time.deltaTime;
                 transform.position = movedPos;
             }
             
@@ -35,9 +34,8 @@ public class Camera_Point : MonoBehaviour
             {
                 if (!(transform.localPosition.z >= 0.1f))
                 {
-                    var movedZ = transform.position.z + 0.4f * Time.deltaTime;
                     var movedPos = transform.position;
-                    movedPos.z = movedZ;
+                    movedPos.z = transform.position.z + 0.4f * Time.deltaTime;
                     transform.position = movedPos;
                 }
             }
@@ -47,9 +45,8 @@ public class Camera_Point : MonoBehaviour
         // camera about 16 units (8 units/s).
         if (Player_Handle.crashed == true && !(run >= 20))
         {
-            var movedZ = transform.position.z + 8 * Time.deltaTime;
             var movedPos = transform.position;
-            movedPos.z = movedZ;
+            movedPos.z = transform.position.z + 8 * Time.deltaTime;
             transform.position = movedPos;
             run += 10 * Time.deltaTime;
         }

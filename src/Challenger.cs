@@ -75,9 +75,8 @@ public class Challenger : MonoBehaviour
             if (!surpassed)
             speed = Challenger_Emitter.speed_top;
 
-        var forwardZ = transform.position.z + speed * Time.deltaTime;
         var forwardPos = transform.position;
-        forwardPos.z = forwardZ;
+        forwardPos.z = transform.position.z + speed * Time.deltaTime;
         transform.position = forwardPos;
 
         // Before that delay ends, the rival accelerates by 10 units/s each second up to its own
@@ -131,9 +130,8 @@ public class Challenger : MonoBehaviour
         // away.
         if (!(transform.position.z <= player.transform.position.z + 50))
         {
-            var cappedZ = player.transform.position.z + 49;
             var cappedPos = transform.position;
-            cappedPos.z = cappedZ;
+            cappedPos.z = player.transform.position.z + 49;
             transform.position = cappedPos;
         }
     }
@@ -156,16 +154,14 @@ public class Challenger : MonoBehaviour
             
             if (!(other.transform.position.x >= transform.position.x))
             {
-                var pushedX = other.transform.position.x - 6 * Time.deltaTime;
                 var pushedPos = other.transform.position;
-                pushedPos.x = pushedX;
+                pushedPos.x = other.transform.position.x - 6 * Time.deltaTime;
                 other.transform.position = pushedPos;
             }
             else
             {
-                var pushedX = other.transform.position.x + 6 * Time.deltaTime;
                 var pushedPos = other.transform.position;
-                pushedPos.x = pushedX;
+                pushedPos.x = other.transform.position.x + 6 * Time.deltaTime;
                 other.transform.position = pushedPos;
             }
         }

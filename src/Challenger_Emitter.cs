@@ -40,13 +40,11 @@ public class Challenger_Emitter : MonoBehaviour
         speed_top = 38;
         var challengerObject = (GameObject) Instantiate(challenger[UnityEngine.Random.Range(0, challengerQTY)]);
         challengerObject.transform.name = "Challenger";
-        var spawnX = transform.position.x;
         var spawnPos = challengerObject.transform.position;
-        spawnPos.x = spawnX;
+        spawnPos.x = transform.position.x;
         challengerObject.transform.position = spawnPos;
-        var spawnZ = player.transform.position.z;
         spawnPos = challengerObject.transform.position;
-        spawnPos.z = spawnZ;
+        spawnPos.z = player.transform.position.z;
         challengerObject.transform.position = spawnPos;
         yield return new WaitForSeconds(10);
         canRun = true;
@@ -75,13 +73,11 @@ public class Challenger_Emitter : MonoBehaviour
         yield return new WaitForSeconds(UnityEngine.Random.Range(4, 10));
         var challengerObject = (GameObject) (Instantiate(challenger[UnityEngine.Random.Range(0, challengerQTY)]));
         challengerObject.transform.name = "Challenger";
-        var spawnX = transform.position.x;
         var spawnPos = challengerObject.transform.position;
-        spawnPos.x = spawnX;
+        spawnPos.x = transform.position.x;
         challengerObject.transform.position = spawnPos;
-        var spawnZ = player.transform.position.z + distance;
         spawnPos = challengerObject.transform.position;
-        spawnPos.z = spawnZ;
+        spawnPos.z = player.transform.position.z + distance;
         challengerObject.transform.position = spawnPos;
     }
 }

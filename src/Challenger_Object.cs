@@ -27,9 +27,8 @@ public class Challenger_Object : MonoBehaviour
     {
         // The height is applied before the check below, so a snapped value shows up on the next
         // frame.
-        var newHeight = height;
         var localPos = transform.localPosition;
-        localPos.y = newHeight;
+        localPos.y = height;
         transform.localPosition = localPos;
 
         // Any height below -0.045 snaps to 0.05.

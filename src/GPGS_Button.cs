@@ -22,24 +22,20 @@ public class GPGS_Button : MonoBehaviour {
 			}
 		}
 		if (Input.GetMouseButton(0) && this.guiTexture.HitTest(Input.mousePosition)) {
-			float x = 0.06f;
 			Vector3 scaleX = transform.localScale;
-			scaleX.x = x;
+			scaleX.x = 0.06f;
 			transform.localScale = scaleX;
-			float y = 0.04F;
 			Vector3 scaleY = transform.localScale;
-			scaleY.y = y;
+			scaleY.y = 0.04F;
 			transform.localScale = scaleY;
 		} else {
 			// Otherwise the scale goes back to zero on x and y, which leaves the texture at its
 			// pixelInset size.
-			int x = 0;
 			Vector3 scaleX = transform.localScale;
-			scaleX.x = x;
+			scaleX.x = 0;
 			transform.localScale = scaleX;
-			int y = 0;
 			Vector3 scaleY = transform.localScale;
-			scaleY.y = y;
+			scaleY.y = 0;
 			transform.localScale = scaleY;
 		}
 		}

@@ -26,9 +26,8 @@ public class Level_Creator : MonoBehaviour
             // The int overload of Random.Range excludes its upper bound, so with levelQTY 3 the
             // picks are 0 to 2, and level needs at least levelQTY entries.
             GameObject segment = (GameObject)Instantiate(level[Random.Range(0, levelQTY)]);
-            var p = Controller.levelPositionZ + distance;
             Vector3 v = segment.transform.position;
-            v.z = p;
+            v.z = Controller.levelPositionZ + distance;
             segment.transform.position = v;
             Destroy(this.gameObject);
         }

@@ -18,18 +18,16 @@ public class LookAt : UnityEngine.MonoBehaviour
 		// Moves x toward the target at 4 units per second; at 60 fps each step is about 0.067.
 		if (this.transform.position.x < this.target.transform.position.x - 0.01f)
 		{
-			float newX = this.transform.position.x + 4 * UnityEngine.Time.deltaTime;
 			UnityEngine.Vector3 position = this.transform.position;
-			position.x = newX;
+			position.x = this.transform.position.x + 4 * UnityEngine.Time.deltaTime;
 			this.transform.position = position;
 		}
 		// Inside the band of plus or minus 0.01 around the target's x, neither branch moves the
 		// object.
 		if (this.transform.position.x > this.target.transform.position.x + 0.01f)
 		{
-			float newX = this.transform.position.x - 4 * UnityEngine.Time.deltaTime;
 			UnityEngine.Vector3 position = this.transform.position;
-			position.x = newX;
+			position.x = this.transform.position.x - 4 * UnityEngine.Time.deltaTime;
 			this.transform.position = position;
 		}
 	}

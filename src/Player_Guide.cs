@@ -45,17 +45,15 @@ public class Player_Guide : MonoBehaviour
         {
             if (!(transform.position.x >= position_01 - margin))
             {
-                var movedX = transform.position.x + turning_speed * Time.deltaTime;
                 var movedPos = transform.position;
-                movedPos.x = movedX;
+                movedPos.x = transform.position.x + turning_speed * Time.deltaTime;
                 transform.position = movedPos;
             }
 
             if (!(transform.position.x <= position_01 + margin))
             {
-                var movedX = transform.position.x - turning_speed * Time.deltaTime;
                 var movedPos = transform.position;
-                movedPos.x = movedX;
+                movedPos.x = transform.position.x - turning_speed * Time.deltaTime;
                 transform.position = movedPos;
             }
         }
@@ -64,17 +62,15 @@ public class Player_Guide : MonoBehaviour
         {
             if (!(transform.position.x >= position_02 - margin))
             {
-                var movedX = transform.position.x + turning_speed * Time.deltaTime;
                 var movedPos = transform.position;
-                movedPos.x = movedX;
+                movedPos.x = transform.position.x + turning_speed * Time.deltaTime;
                 transform.position = movedPos;
             }
 
             if (!(transform.position.x <= position_02 + margin))
             {
-                var movedX = transform.position.x - turning_speed * Time.deltaTime;
                 var movedPos = transform.position;
-                movedPos.x = movedX;
+                movedPos.x = transform.position.x - turning_speed * Time.deltaTime;
                 transform.position = movedPos;
             }
         }
@@ -83,17 +79,15 @@ public class Player_Guide : MonoBehaviour
         {
             if (!(transform.position.x >= position_03 - margin))
             {
-                var movedX = transform.position.x + turning_speed * Time.deltaTime;
                 var movedPos = transform.position;
-                movedPos.x = movedX;
+                movedPos.x = transform.position.x + turning_speed * Time.deltaTime;
                 transform.position = movedPos;
             }
 
             if (!(transform.position.x <= position_03 + margin))
             {
-                var movedX = transform.position.x - turning_speed * Time.deltaTime;
                 var movedPos = transform.position;
-                movedPos.x = movedX;
+                movedPos.x = transform.position.x - turning_speed * Time.deltaTime;
                 transform.position = movedPos;
             }
         }
@@ -102,17 +96,15 @@ public class Player_Guide : MonoBehaviour
         {
             if (!(transform.position.x >= position_04 - margin))
             {
-                var movedX = transform.position.x + turning_speed * Time.deltaTime;
                 var movedPos = transform.position;
-                movedPos.x = movedX;
+                movedPos.x = transform.position.x + turning_speed * Time.deltaTime;
                 transform.position = movedPos;
             }
 
             if (!(transform.position.x <= position_04 + margin))
             {
-                var movedX = transform.position.x - turning_speed * Time.deltaTime;
                 var movedPos = transform.position;
-                movedPos.x = movedX;
+                movedPos.x = transform.position.x - turning_speed * Time.deltaTime;
                 transform.position = movedPos;
             }
         }
