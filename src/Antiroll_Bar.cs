@@ -37,7 +37,4 @@ public virtual void FixedUpdate () {
     if (groundedR)
         GetComponent<Rigidbody>().AddForceAtPosition (WheelR.transform.up * antiRollForce, WheelR.transform.position);
 }
-
-public virtual void Main () {
-}
 }

@@ -58,8 +58,4 @@ public class BackGround : MonoBehaviour
             }
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

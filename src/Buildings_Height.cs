@@ -3,9 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class Buildings_Height : MonoBehaviour
 {
-    public Buildings_Height()
-    {
-    }
     public virtual void Start()
     {
         if(Controller.canPlay == true)
@@ -16,8 +13,5 @@ public class Buildings_Height : MonoBehaviour
             v.y = Random.Range(-0.739f, 2.371f);
             this.transform.position = v;
         }
-    }
-    public virtual void Main()
-    {
     }
 }

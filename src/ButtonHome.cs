@@ -5,9 +5,6 @@ public class ButtonHome : MonoBehaviour
 {
     public GameObject ShowAds;
     public GameObject backGroundLoadingHome;
-    public ButtonHome()
-    {
-    }
     public virtual void Update()
     {
         // Only single-touch input counts, and the press acts when the finger lifts over this
@@ -23,8 +20,5 @@ public class ButtonHome : MonoBehaviour
                 Instantiate(backGroundLoadingHome);
             }
         }
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -4,9 +4,6 @@ using UnityEngine;
 public class ButtonRestart : MonoBehaviour
 {
     public GameObject backGroundLoading;
-    public ButtonRestart()
-    {
-    }
     public virtual void Update()
     {
         // Only single-touch input counts, and the press acts when the finger lifts over this
@@ -23,8 +20,5 @@ public class ButtonRestart : MonoBehaviour
                 Instantiate(backGroundLoading);
             }
         }
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -4,9 +4,6 @@ using UnityEngine;
 public class Button_Back : MonoBehaviour
 {
     public GameObject loading;
-    public Button_Back()
-    {
-    }
     /// <summary>
     /// The button and the Escape key do the same thing, and both are blocked while
     /// Controller.showingQuestion is true.
@@ -24,8 +21,5 @@ public class Button_Back : MonoBehaviour
         {
             Instantiate(loading);
         }
-    }
-    public virtual void Main()
-    {
     }
 }

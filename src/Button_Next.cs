@@ -3,9 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class Button_Next : MonoBehaviour
 {
-    public Button_Next()
-    {
-    }
     public virtual void Button()
     {
         if(Controller.showingQuestion == false)
@@ -15,8 +12,5 @@ public class Button_Next : MonoBehaviour
             // settings.
             Application.LoadLevel(Application.loadedLevel + 1);
         }
-    }
-    public virtual void Main()
-    {
     }
 }

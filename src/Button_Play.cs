@@ -4,17 +4,11 @@ using UnityEngine;
 public class Button_Play : MonoBehaviour
 {
     public GameObject loading;
-    public Button_Play()
-    {
-    }
     public virtual void Button()
     {
         // LoadLevel does not take effect until the end of the current frame, so the Destroy still
         // runs.
         Application.LoadLevel("Selection");
         Destroy(this.gameObject);
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -3,9 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class Camera_Lock_X : MonoBehaviour {
 
-public Camera_Lock_X () {
-	}
-
 public virtual void Start () {
 	}
 
@@ -14,8 +11,5 @@ public virtual void Update () {
 		// Fixed at x 2 each frame, so sideways movement never shifts the camera.
 		position.x = 2;
 		transform.position = position;
-}
-
-public virtual void Main () {
 }
 }

@@ -10,10 +10,6 @@ public class Camera_Point : MonoBehaviour
 {
     public float run;
 
-    public Camera_Point()
-    {
-    }
-
     public virtual void Update()
     {
 

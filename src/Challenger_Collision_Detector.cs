@@ -7,10 +7,6 @@ public class Challenger_Collision_Detector : MonoBehaviour
     public GameObject player;
     public GameObject challenger_object;
 
-    public Challenger_Collision_Detector()
-    {
-    }
-
     public virtual void Start()
     {
         challenger_object = GameObject.Find("Challenger_Object");

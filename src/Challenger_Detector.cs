@@ -3,9 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class Challenger_Detector : MonoBehaviour {
 
-public Challenger_Detector () {
-}
-
 public virtual void Start () {
 	}
 
@@ -35,8 +32,5 @@ public virtual void OnTriggerStay (Collider other) {
 			
 		}
 		}
-}
-
-public virtual void Main () {
 }
 }

@@ -12,10 +12,6 @@ public class Challenger_Object : MonoBehaviour
     public float height_min;
     public float height_max;
 
-    public Challenger_Object()
-    {
-    }
-
     public virtual void Start()
     {
         // Challenger_Collision_Detector looks up this exact name.

@@ -3,9 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class CheckIfAppIsInstalled : MonoBehaviour
 {
-    public CheckIfAppIsInstalled()
-    {
-    }
     public virtual void Button()
     {
         if(Controller.showingQuestion == false)
@@ -13,8 +10,5 @@ public class CheckIfAppIsInstalled : MonoBehaviour
             // Moves on to the next scene in build order unless a question panel is open.
             Application.LoadLevel(Application.loadedLevel + 1);
         }
-    }
-    public virtual void Main()
-    {
     }
 }

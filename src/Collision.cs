@@ -3,9 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class Collision : MonoBehaviour {
 
-public Collision () {
-}
-
 public virtual void Update () {
 		
 		
@@ -14,8 +11,5 @@ public virtual void Update () {
 			
 			Destroy (gameObject);
 		}
-}
-
-public virtual void Main () {
 }
 }

@@ -3,17 +3,11 @@ using UnityEngine;
 [System.Serializable]
 public class Collision_Hole : MonoBehaviour {
 
-public Collision_Hole () {
-}
-
 public virtual void OnTriggerStay (Collider other) {
 		// A player still overlapping the hole after a jump ends removes it on the next stay.
 		if (other.tag == "Player" && !Player_Handle.jumping) {
 			
 			Destroy (gameObject);
 		}
-}
-
-public virtual void Main () {
 }
 }

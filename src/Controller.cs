@@ -483,8 +483,4 @@ public class Controller : MonoBehaviour
     {
         audio.Stop();
     }
-
-    public virtual void Main()
-    {
-    }
 }

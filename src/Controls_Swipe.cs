@@ -1,14 +1,7 @@
 /// <summary>
-/// Has no behaviour: only an empty constructor and Main.
+/// Has no behaviour and only gives the script a component type.
 /// </summary>
 [System.Serializable]
 public class Controls_Swipe : UnityEngine.MonoBehaviour
 {
-	public Controls_Swipe()
-	{
-	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -15,8 +15,4 @@ public class DestroyAfterSeconds : MonoBehaviour
         yield return new WaitForSeconds(seconds);
         Destroy(gameObject);
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -97,8 +97,4 @@ public class GUI_Texture_Info : MonoBehaviour
 			xPositionLandScape = start_x;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -17,9 +17,6 @@ public class GUI_Texture_Location_Button_Play : MonoBehaviour
     public GUIStyle style_1;
     public int depth = 1;
     public bool button = true;
-    public GUI_Texture_Location_Button_Play()
-    {
-    }
     /// <summary>
     /// Draws in a 1920x1080 design space that is scaled to the real screen, so the position and
     /// size fields use design pixels.
@@ -47,9 +44,6 @@ public class GUI_Texture_Location_Button_Play : MonoBehaviour
         }
     }
     public virtual void Update()
-    {
-    }
-    public virtual void Main()
     {
     }
 }

@@ -16,9 +16,6 @@ public class GUI_Texture_Multiplescreens : MonoBehaviour
     public GUISkin guiSkin;
     public GUIStyle style_1;
     public int depth = 1;
-    public GUI_Texture_Multiplescreens()
-    {
-    }
     /// <summary>
     /// Draws in a 1920x1080 design space that is scaled to the screen, and pressing it sends a
     /// Button message to this GameObject.
@@ -43,8 +40,5 @@ public class GUI_Texture_Multiplescreens : MonoBehaviour
             if( GUI.Button( new Rect( xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait ), "", style_1  ))
             this.SendMessage("Button", SendMessageOptions.DontRequireReceiver);
         }
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -22,9 +22,6 @@ public class GUI_Texture_Multiplescreens_HighSpeed : MonoBehaviour
     public int depth = 1;
     public float start_x;
     public float disabled_x = 3000;
-    public GUI_Texture_Multiplescreens_HighSpeed()
-    {
-    }
     public virtual void Start()
     {
         // The position set in the inspector is where the panel rests, and it starts parked at x
@@ -83,8 +80,5 @@ public class GUI_Texture_Multiplescreens_HighSpeed : MonoBehaviour
                 xPositionLandScape = xPositionLandScape + 4000 * Time.deltaTime;
             }
         }
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -22,9 +22,6 @@ public class GUI_Texture_Multiplescreens_PoliceScape : MonoBehaviour
     public int depth = 1;
     public float start_x;
     public float disabled_x = 3000;
-    public GUI_Texture_Multiplescreens_PoliceScape()
-    {
-    }
     public virtual void Start()
     {
         // The position set in the inspector is the resting place, and the panel starts parked at x
@@ -71,8 +68,5 @@ public class GUI_Texture_Multiplescreens_PoliceScape : MonoBehaviour
                 xPositionLandScape = xPositionLandScape + 4000 * Time.deltaTime;
             }
         }
-    }
-    public virtual void Main()
-    {
     }
 }

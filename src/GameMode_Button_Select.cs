@@ -7,9 +7,6 @@ public class GameMode_Button_Select : MonoBehaviour
     /// The values that do anything are 1 to 4, and any other value only plays the sound.
     /// </summary>
     public int gameMode = 1;
-    public GameMode_Button_Select()
-    {
-    }
     public virtual void Button()
     {
         this.audio.Play();
@@ -43,8 +40,5 @@ public class GameMode_Button_Select : MonoBehaviour
                 Controller.gameMode = 4;
             }
         }
-    }
-    public virtual void Main()
-    {
     }
 }

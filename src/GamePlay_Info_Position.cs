@@ -85,8 +85,4 @@ public class GamePlay_Info_Position : MonoBehaviour
 		// Refreshed every frame; F0 rounds to a whole number, e.g. 12.6 shows as 13.
 		text = Controller.score.ToString("F0");
 	}
-
-	public virtual void Main()
-	{
-	}
 }

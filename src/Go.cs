@@ -17,6 +17,4 @@ public class Go : MonoBehaviour {
 	
 	public virtual void  Update (){
 	}
-	
-	public virtual void  Main (){}
 }

@@ -85,6 +85,4 @@ public class Go_GUI : MonoBehaviour {
 				xPositionLandScape += 8000*Time.deltaTime;
 		}
 	}
-	
-	public virtual void  Main (){}
 }

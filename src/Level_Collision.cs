@@ -3,9 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class Level_Collision : MonoBehaviour {
 
-public Level_Collision () {
-}
-
 public virtual void Start () {
 	}
 
@@ -16,8 +13,5 @@ public virtual void OnTriggerEnter (Collider other) {
 			// error.
 			other.SendMessage ("Crash", SendMessageOptions.DontRequireReceiver);
 		}
-}
-
-public virtual void Main () {
 }
 }

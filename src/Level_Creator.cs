@@ -7,9 +7,6 @@ public class Level_Creator : MonoBehaviour
     public int levelQTY = 3;
     public GameObject player;
     public float distance;
-    public Level_Creator()
-    {
-    }
     public virtual void Start()
     {
         player = GameObject.Find("Player");
@@ -31,8 +28,5 @@ public class Level_Creator : MonoBehaviour
             segment.transform.position = v;
             Destroy(this.gameObject);
         }
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -73,8 +73,4 @@ public class Loading_Home : MonoBehaviour
 			Application.LoadLevel("Level_12");
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -1,9 +1,6 @@
 [System.Serializable]
 public class LockAngles : UnityEngine.MonoBehaviour
 {
-	public LockAngles()
-	{
-	}
 
 	public virtual void Start()
 	{
@@ -25,9 +22,5 @@ public class LockAngles : UnityEngine.MonoBehaviour
 		angles = this.transform.eulerAngles;
 		angles.z = 0;
 		this.transform.eulerAngles = angles;
-	}
-
-	public virtual void Main()
-	{
 	}
 }

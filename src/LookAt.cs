@@ -3,10 +3,6 @@ public class LookAt : UnityEngine.MonoBehaviour
 {
 	public UnityEngine.Transform target;
 
-	public LookAt()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// Start throws if no object named Target_Y exists.
@@ -30,9 +26,5 @@ public class LookAt : UnityEngine.MonoBehaviour
 			position.x = this.transform.position.x - 4 * UnityEngine.Time.deltaTime;
 			this.transform.position = position;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -3,10 +3,6 @@ public class LookAt_Player_Object : UnityEngine.MonoBehaviour
 {
 	public UnityEngine.Transform target;
 
-	public LookAt_Player_Object()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// Start throws if no object named Target_X exists.
@@ -17,9 +13,5 @@ public class LookAt_Player_Object : UnityEngine.MonoBehaviour
 	{
 		// Turns to face the target again every frame.
 		this.transform.LookAt(this.target);
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -4,9 +4,6 @@ using UnityEngine;
 public class MainMenu_Button_Config : MonoBehaviour
 {
     public GameObject config;
-    public MainMenu_Button_Config()
-    {
-    }
     public virtual void Button()
     {
         // It plays the sound and opens the config object only when no question panel is showing.
@@ -15,8 +12,5 @@ public class MainMenu_Button_Config : MonoBehaviour
             this.audio.Play();
             Instantiate(config);
         }
-    }
-    public virtual void Main()
-    {
     }
 }

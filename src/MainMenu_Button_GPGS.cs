@@ -4,9 +4,6 @@ using UnityEngine;
 public class MainMenu_Button_GPGS : MonoBehaviour
 {
     public GameObject gpgs;
-    public MainMenu_Button_GPGS()
-    {
-    }
     public virtual void Button()
     {
         // Spawns the gpgs object unless a question panel is open, and it plays no sound.
@@ -14,8 +11,5 @@ public class MainMenu_Button_GPGS : MonoBehaviour
         {
             Instantiate(gpgs);
         }
-    }
-    public virtual void Main()
-    {
     }
 }

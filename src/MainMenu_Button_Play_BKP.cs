@@ -6,10 +6,4 @@ using UnityEngine;
 [System.Serializable]
 public class MainMenu_Button_Play_BKP : MonoBehaviour
 {
-    public MainMenu_Button_Play_BKP()
-    {
-    }
-    public virtual void Main()
-    {
-    }
 }

@@ -4,9 +4,6 @@ using UnityEngine;
 public class MainMenu_Button_Quit : MonoBehaviour
 {
     public GameObject controller;
-    public MainMenu_Button_Quit()
-    {
-    }
     public virtual void Start()
     {
         controller = GameObject.Find("Controller");
@@ -38,8 +35,5 @@ public class MainMenu_Button_Quit : MonoBehaviour
     public virtual void OnApplicationPause()
     {
         controller.SendMessage("SetInt", SendMessageOptions.DontRequireReceiver);
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -4,9 +4,6 @@ using UnityEngine;
 public class MainMenu_Button_Shop : MonoBehaviour
 {
     public GameObject config;
-    public MainMenu_Button_Shop()
-    {
-    }
     public virtual void Button()
     {
         // Goes to the Selection scene unless a question panel is open.
@@ -15,8 +12,5 @@ public class MainMenu_Button_Shop : MonoBehaviour
             this.audio.Play();
             Application.LoadLevel("Selection");
         }
-    }
-    public virtual void Main()
-    {
     }
 }

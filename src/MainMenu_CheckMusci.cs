@@ -6,10 +6,4 @@ using UnityEngine;
 [System.Serializable]
 public class MainMenu_CheckMusci : MonoBehaviour
 {
-    public MainMenu_CheckMusci()
-    {
-    }
-    public virtual void Main()
-    {
-    }
 }

@@ -22,7 +22,4 @@ Vector3 position = transform.position;
 position.z = transform.position.z + speed * Time.deltaTime;
 transform.position = position;
 }
-
-public virtual void Main () {
-}
 }

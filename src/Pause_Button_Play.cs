@@ -19,6 +19,4 @@ public class Pause_Button_Play : MonoBehaviour {
 		if (Input.GetKeyUp(KeyCode.Escape))
 			Application.LoadLevel("MainMenu");
 	}
-	
-	public virtual void  Main (){}
 }

@@ -1,9 +1,6 @@
 [System.Serializable]
 public class PlayerShadow : UnityEngine.MonoBehaviour
 {
-	public PlayerShadow()
-	{
-	}
 
 	public virtual void Start()
 	{
@@ -24,9 +21,5 @@ public class PlayerShadow : UnityEngine.MonoBehaviour
 		angles = this.transform.eulerAngles;
 		angles.z = 0;
 		this.transform.eulerAngles = angles;
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -7,10 +7,6 @@ public class Player_Color : UnityEngine.MonoBehaviour
 	[System.NonSerialized]
 	public static int color = 6;
 
-	public Player_Color()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// With no color saved, the current color is kept.
@@ -53,9 +49,5 @@ public class Player_Color : UnityEngine.MonoBehaviour
 		{
 			this.renderer.material.color = new UnityEngine.Color32(106, 139, 0, 255);
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -1,14 +1,7 @@
 /// <summary>
-/// Has no behaviour: only an empty constructor and Main.
+/// Has no behaviour and only gives the script a component type.
 /// </summary>
 [System.Serializable]
 public class Player_Emitter : UnityEngine.MonoBehaviour
 {
-	public Player_Emitter()
-	{
-	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -94,8 +94,4 @@ public class Position_Controller : MonoBehaviour
 	{
 		text = position.ToString();
 	}
-
-	public virtual void Main()
-	{
-	}
 }

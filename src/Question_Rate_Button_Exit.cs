@@ -21,6 +21,4 @@ public class Question_Rate_Button_Exit : MonoBehaviour {
 			Destroy(this.transform.parent.gameObject);
 		}
 	}
-	
-	public virtual void  Main (){}
 }

@@ -15,6 +15,4 @@ public class Question_Rate_Button_Yes : MonoBehaviour {
 	public virtual void  Button (){
 		Application.OpenURL("market://details?id=com.welrotra.tuningracingevo");
 	}
-	
-	public virtual void  Main (){}
 }

@@ -23,6 +23,4 @@ public class Question_Rate_Check : MonoBehaviour {
 		if(Controller.rate == 20)
 			Instantiate(question_rate);
 	}
-	
-	public virtual void  Main (){}
 }

@@ -9,6 +9,4 @@ public class Question_Share_Button_Share : MonoBehaviour {
 		// Each press spawns a fresh copy of the share prefab.
 		Instantiate(share);
 	}
-	
-	public virtual void  Main (){}
 }

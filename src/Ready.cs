@@ -14,6 +14,4 @@ public class Ready : MonoBehaviour {
 	
 	public virtual void  Update (){
 	}
-	
-	public virtual void  Main (){}
 }

@@ -71,6 +71,4 @@ public class Ready_GUI : MonoBehaviour {
 	
 	public virtual void  Update (){
 	}
-	
-	public virtual void  Main (){}
 }

@@ -35,7 +35,4 @@ public virtual void Update () {
 			transform.eulerAngles = eulerZ;
 		}
 }
-
-public virtual void Main () {
-}
 }

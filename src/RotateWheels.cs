@@ -3,9 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class RotateWheels : MonoBehaviour {
 
-public RotateWheels () {
-}
-
 public virtual void Update () {
 		// While play is allowed, the wheel's x angle jumps each frame to a random whole degree
 		// from 299 to 313, giving a shake.
@@ -16,8 +13,5 @@ public virtual void Update () {
 			euler.x = randomAngle;
 			transform.eulerAngles = euler;
 		}
-}
-
-public virtual void Main () {
 }
 }

@@ -20,6 +20,4 @@ public class ScoreTable_Button_Home : MonoBehaviour {
 		Instantiate(Loading);
 		enabled = false;
 	}
-	
-	public virtual void  Main (){}
 }

@@ -25,6 +25,4 @@ public class ScoreTable_Button_Next : MonoBehaviour {
 		// Tells the controller to save progress; no error if it lacks a SetInt receiver.
 		controller.SendMessage("SetInt",SendMessageOptions.DontRequireReceiver);
 	}
-	
-	public virtual void  Main (){}
 }

@@ -10,7 +10,4 @@ public class ScoreTable_Button_Ranking : MonoBehaviour
         GoogleGPGS.Instance().SubmitScore("YOUR_LEADERBOARD_ID", (long)Controller.total);
         GoogleGPGS.Instance().ShowLeaderboard("YOUR_LEADERBOARD_ID");
     }
-    public virtual void Main()
-    {
-    }
 }

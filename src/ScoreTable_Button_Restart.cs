@@ -12,6 +12,4 @@ public class ScoreTable_Button_Restart : MonoBehaviour {
 		// Restart always loads Level_01, whatever level was played.
 		Application.LoadLevel("Level_01");
 	}
-	
-	public virtual void  Main (){}
 }

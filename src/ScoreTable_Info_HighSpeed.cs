@@ -52,6 +52,4 @@ public class ScoreTable_Info_HighSpeed : MonoBehaviour {
 			textCount += 300 * Time.deltaTime;
 		text = textCount.ToString("F0");
 	}
-	
-	public virtual void  Main (){}
 }

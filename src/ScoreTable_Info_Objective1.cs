@@ -45,6 +45,4 @@ public class ScoreTable_Info_Objective1 : MonoBehaviour {
 		// Shown straight away with no count-up animation, rounded to whole numbers.
 		text = Controller.objective.ToString("F0");
 	}
-	
-	public virtual void  Main (){}
 }

@@ -47,6 +47,4 @@ public class ScoreTable_Info_OverTakes : MonoBehaviour {
 		// Shown straight away, with no count-up.
 		text = Controller.overtakes.ToString("F0");
 	}
-	
-	public virtual void  Main (){}
 }

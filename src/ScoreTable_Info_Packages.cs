@@ -47,6 +47,4 @@ public class ScoreTable_Info_Packages : MonoBehaviour {
 	/// </summary>
 	public virtual void  Update (){
 	}
-	
-	public virtual void  Main (){}
 }

@@ -46,6 +46,4 @@ public class ScoreTable_Info_Record : MonoBehaviour {
 			Controller.record = (int)Controller.total;
 		text = Controller.record.ToString("F0");
 	}
-	
-	public virtual void  Main (){}
 }

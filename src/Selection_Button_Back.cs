@@ -3,9 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class Selection_Button_Back : MonoBehaviour
 {
-    public Selection_Button_Back()
-    {
-    }
     public virtual void Button()
     {
         Application.LoadLevel("MainMenu");
@@ -18,8 +15,5 @@ public class Selection_Button_Back : MonoBehaviour
         {
             Application.LoadLevel("MainMenu");
         }
-    }
-    public virtual void Main()
-    {
     }
 }

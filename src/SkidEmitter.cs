@@ -6,17 +6,11 @@ public class SkidEmitter : MonoBehaviour {
 
 public GameObject skidMark;
 
-public SkidEmitter () {
-}
-
 public virtual void SkidMark () {
 GameObject skidClone = (GameObject)Instantiate (skidMark);
              
         skidClone.transform.position = transform.position;
         // Parenting makes the mark follow the emitter from its spawn point.
         skidClone.transform.parent = transform;
-}
-
-public virtual void Main () {
 }
 }

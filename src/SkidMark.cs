@@ -4,9 +4,6 @@ using UnityEngine;
 [System.Serializable]
 public class SkidMark : MonoBehaviour {
 
-public SkidMark () {
-	}
-
 public virtual void Start () {
 	}
 
@@ -17,7 +14,4 @@ public virtual void Update () {
 		position.z = transform.position.z - 10 * Time.deltaTime;
 		transform.position = position;
 	}
-
-public virtual void Main () {
-}
 }

@@ -54,7 +54,4 @@ public virtual void LateUpdate () {
 		transform.position = position;
 		transform.LookAt (target);
 }
-
-public virtual void Main () {
-}
 }

@@ -45,8 +45,4 @@ public virtual void OnGUI () {
 
 public virtual void Update () {
 }
-
-public virtual void Main () {
-
-}
 }

@@ -3,17 +3,11 @@ using UnityEngine;
 [System.Serializable]
 public class Wall_CollisionUpDown : MonoBehaviour {
 
-public Wall_CollisionUpDown () {
-}
-
 public virtual void OnTriggerEnter (Collider other) {
 		if (other.tag == "Player") {
 			
 			// Without DontRequireReceiver, a player lacking Fall would log an error.
 			other.SendMessage ("Fall", SendMessageOptions.DontRequireReceiver);
 		}
-}
-
-public virtual void Main () {
 }
 }
