@@ -84,7 +84,7 @@ public class Challenger : MonoBehaviour
         if (Controller.canPlay == true)
             if (!Challenger_Emitter.canRun)
             if (!surpassed)
-            if (!(speed >= speed_top))
+            if (speed < speed_top)
             speed += 10 * Time.deltaTime;
 
         // All four lanes share yVelocity, so a lane change continues from the current sideways
@@ -115,7 +115,7 @@ public class Challenger : MonoBehaviour
 
         // A rival counts as passed once it is 1 unit behind the player. The surpassed flag makes
         // this fire only once, so each rival triggers one notification and one new spawn.
-        if (!(transform.position.z > player.transform.position.z - SurpassDistance))
+        if (transform.position.z <= player.transform.position.z - SurpassDistance)
         if (!surpassed)
         {
             surpassed = true;
@@ -128,7 +128,7 @@ public class Challenger : MonoBehaviour
 
         // Keeps the rival at most 50 units ahead by pulling it back to 49 when it gets further
         // away.
-        if (!(transform.position.z <= player.transform.position.z + 50))
+        if (transform.position.z > player.transform.position.z + 50)
         {
             var cappedPos = transform.position;
             cappedPos.z = player.transform.position.z + 49;
@@ -152,7 +152,7 @@ public class Challenger : MonoBehaviour
         // the player being on the right.
         if (other.tag == "Player"){
             
-            if (!(other.transform.position.x >= transform.position.x))
+            if (other.transform.position.x < transform.position.x)
             {
                 var pushedPos = other.transform.position;
                 pushedPos.x = other.transform.position.x - 6 * Time.deltaTime;

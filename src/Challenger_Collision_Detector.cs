@@ -21,13 +21,13 @@ public class Challenger_Collision_Detector : MonoBehaviour
     {
         if (other.tag == "Player")
         {
-            if (!(transform.position.x <= other.transform.position.x))
+            if (transform.position.x > other.transform.position.x)
             if (Player_Handle.position > 1)
             {
                 Player_Handle.position--;
             }
 
-            if (!(transform.position.x >= other.transform.position.x))
+            if (transform.position.x < other.transform.position.x)
             if (Player_Handle.position < 4)
             {
                 Player_Handle.position++;

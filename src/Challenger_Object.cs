@@ -28,7 +28,7 @@ public class Challenger_Object : MonoBehaviour
         transform.localPosition = localPos;
 
         // Any height below -0.045 snaps to 0.05.
-        if (!(height >= -0.045f))
+        if (height < -0.045f)
         height = 0.05f;
     }
 }

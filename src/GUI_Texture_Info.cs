@@ -85,14 +85,14 @@ public class GUI_Texture_Info : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (start == true && !(xPositionLandScape >= start_x))
+		if (start == true && xPositionLandScape < start_x)
 		{
 			// 10000 design units per second, e.g. about 167 per frame at 60 fps, so -1000 to a
 			// target of 500 takes about nine frames.
 			xPositionLandScape += 10000f * Time.deltaTime;
 		}
 		// Clamps the last step's overshoot so the button stops exactly on start_x.
-		if (!(xPositionLandScape <= start_x))
+		if (xPositionLandScape > start_x)
 		{
 			xPositionLandScape = start_x;
 		}

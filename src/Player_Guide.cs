@@ -43,14 +43,14 @@ public class Player_Guide : MonoBehaviour
         // Any lane value other than 1 to 4 leaves the guide where it is.
         if (Player_Handle.position == 1)
         {
-            if (!(transform.position.x >= position_01 - margin))
+            if (transform.position.x < position_01 - margin)
             {
                 var movedPos = transform.position;
                 movedPos.x = transform.position.x + turning_speed * Time.deltaTime;
                 transform.position = movedPos;
             }
 
-            if (!(transform.position.x <= position_01 + margin))
+            if (transform.position.x > position_01 + margin)
             {
                 var movedPos = transform.position;
                 movedPos.x = transform.position.x - turning_speed * Time.deltaTime;
@@ -60,14 +60,14 @@ public class Player_Guide : MonoBehaviour
 
         if (Player_Handle.position == 2)
         {
-            if (!(transform.position.x >= position_02 - margin))
+            if (transform.position.x < position_02 - margin)
             {
                 var movedPos = transform.position;
                 movedPos.x = transform.position.x + turning_speed * Time.deltaTime;
                 transform.position = movedPos;
             }
 
-            if (!(transform.position.x <= position_02 + margin))
+            if (transform.position.x > position_02 + margin)
             {
                 var movedPos = transform.position;
                 movedPos.x = transform.position.x - turning_speed * Time.deltaTime;
@@ -77,14 +77,14 @@ public class Player_Guide : MonoBehaviour
 
         if (Player_Handle.position == 3)
         {
-            if (!(transform.position.x >= position_03 - margin))
+            if (transform.position.x < position_03 - margin)
             {
                 var movedPos = transform.position;
                 movedPos.x = transform.position.x + turning_speed * Time.deltaTime;
                 transform.position = movedPos;
             }
 
-            if (!(transform.position.x <= position_03 + margin))
+            if (transform.position.x > position_03 + margin)
             {
                 var movedPos = transform.position;
                 movedPos.x = transform.position.x - turning_speed * Time.deltaTime;
@@ -94,14 +94,14 @@ public class Player_Guide : MonoBehaviour
 
         if (Player_Handle.position == 4)
         {
-            if (!(transform.position.x >= position_04 - margin))
+            if (transform.position.x < position_04 - margin)
             {
                 var movedPos = transform.position;
                 movedPos.x = transform.position.x + turning_speed * Time.deltaTime;
                 transform.position = movedPos;
             }
 
-            if (!(transform.position.x <= position_04 + margin))
+            if (transform.position.x > position_04 + margin)
             {
                 var movedPos = transform.position;
                 movedPos.x = transform.position.x - turning_speed * Time.deltaTime;

@@ -18,7 +18,7 @@ public class Vehicles_Emitter_Speed : MonoBehaviour {
 			// Moves forward along z at speed units per second, independent of frame rate.
 			transform.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z + (speed * Time.deltaTime));
 			// Destroyed once it is SurpassDistance or more behind the player.
-			if (!(transform.position.z > player.transform.position.z - SurpassDistance)) {
+			if (transform.position.z <= player.transform.position.z - SurpassDistance) {
 				Destroy(gameObject);
 			}
 	}
