@@ -342,8 +342,8 @@ public class Controller : MonoBehaviour
         // Keeps this object and its AudioSource alive through the MainMenu load, so the music
         // continues across scenes.
         DontDestroyOnLoad(transform.gameObject);
-        // -1 is SleepTimeout.NeverSleep, which keeps the screen on while the game runs.
-        Screen.sleepTimeout = -1;
+        // Keeps the screen on while the game runs.
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
         // Holds the loading scene for six seconds before switching to the main menu.
         yield return new WaitForSeconds(6f);
         Application.LoadLevel("MainMenu");

@@ -25,6 +25,11 @@ namespace UnityEngine
         public static int sleepTimeout;
     }
 
+    public static class SleepTimeout
+    {
+        public const int NeverSleep = -1;
+    }
+
     /// <summary>Input for one frame, set by the host; touches, keys and the release last one frame.</summary>
     public static class Input
     {
