@@ -32,7 +32,7 @@ public class Challenger : MonoBehaviour
     public static int position = 3;
     private int SurpassDistance;
     public float smoothTime;
-    private float yVelocity;
+    private float xVelocity;
     public bool surpassed;
 
     public Challenger()
@@ -54,7 +54,7 @@ public class Challenger : MonoBehaviour
         margin = 0.1f;
         SurpassDistance = 1;
         smoothTime = 0.3f;
-        yVelocity = 10f;
+        xVelocity = 10f;
     }
 
     public virtual void Start()
@@ -87,29 +87,29 @@ public class Challenger : MonoBehaviour
             if (speed < speed_top)
             speed += 10 * Time.deltaTime;
 
-        // All four lanes share yVelocity, so a lane change continues from the current sideways
+        // All four lanes share xVelocity, so a lane change continues from the current sideways
         // velocity instead of starting from rest.
         if (position == 1)
         {
-            var laneX = Mathf.SmoothDamp(transform.position.x, position_01, ref yVelocity, smoothTime);
+            var laneX = Mathf.SmoothDamp(transform.position.x, position_01, ref xVelocity, smoothTime);
             transform.position = new Vector3(laneX, transform.position.y, transform.position.z);
         }
 
         if (position == 2)
         {
-            var laneX = Mathf.SmoothDamp(transform.position.x, position_02, ref yVelocity, smoothTime);
+            var laneX = Mathf.SmoothDamp(transform.position.x, position_02, ref xVelocity, smoothTime);
             transform.position = new Vector3(laneX, transform.position.y, transform.position.z);
         }
 
         if (position == 3)
         {
-            var laneX = Mathf.SmoothDamp(transform.position.x, position_03, ref yVelocity, smoothTime);
+            var laneX = Mathf.SmoothDamp(transform.position.x, position_03, ref xVelocity, smoothTime);
             transform.position = new Vector3(laneX, transform.position.y, transform.position.z);
         }
 
         if (position == 4)
         {
-            var laneX = Mathf.SmoothDamp(transform.position.x, position_04, ref yVelocity, smoothTime);
+            var laneX = Mathf.SmoothDamp(transform.position.x, position_04, ref xVelocity, smoothTime);
             transform.position = new Vector3(laneX, transform.position.y, transform.position.z);
         }
 
