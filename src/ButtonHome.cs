@@ -12,7 +12,7 @@ public class ButtonHome : MonoBehaviour
         if(Input.touchCount == 1)
         {
             Touch t = Input.touches[0];
-            if(t.phase == TouchPhase.Ended && (this.guiTexture.HitTest(t.position)))
+            if(t.phase == TouchPhase.Ended && this.guiTexture.HitTest(t.position))
             {
                 this.audio.Play();
                 // Both the ad object and the loading background are spawned on the same release.

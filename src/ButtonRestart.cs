@@ -11,7 +11,7 @@ public class ButtonRestart : MonoBehaviour
         if(Input.touchCount == 1)
         {
             Touch t = Input.touches[0];
-            if(t.phase == TouchPhase.Ended && (this.guiTexture.HitTest(t.position)))
+            if(t.phase == TouchPhase.Ended && this.guiTexture.HitTest(t.position))
             {
                 // The interstitial is requested first, and then the sound plays and the loading
                 // background is spawned.

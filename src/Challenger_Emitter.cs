@@ -71,7 +71,7 @@ public class Challenger_Emitter : MonoBehaviour
         speed_top = Player_Handle.speed_top * 1.2f;
         // Waits a whole number of seconds from 4 to 9 before spawning.
         yield return new WaitForSeconds(UnityEngine.Random.Range(4, 10));
-        var challengerObject = (GameObject) (Instantiate(challenger[UnityEngine.Random.Range(0, challengerQTY)]));
+        var challengerObject = (GameObject) Instantiate(challenger[UnityEngine.Random.Range(0, challengerQTY)]);
         challengerObject.transform.name = "Challenger";
         var spawnPos = challengerObject.transform.position;
         spawnPos.x = transform.position.x;
