@@ -1,7 +1,9 @@
+using UnityEngine;
+
 /// <summary>
 /// Has no behaviour and only gives the script a component type.
 /// </summary>
 [System.Serializable]
-public class Controls_Swipe : UnityEngine.MonoBehaviour
+public class Controls_Swipe : MonoBehaviour
 {
 }

@@ -1,12 +1,14 @@
+using UnityEngine;
+
 [System.Serializable]
-public class LookAt_Player_Object : UnityEngine.MonoBehaviour
+public class LookAt_Player_Object : MonoBehaviour
 {
-	public UnityEngine.Transform target;
+	public Transform target;
 
 	public virtual void Start()
 	{
 		// Start throws if no object named Target_X exists.
-		this.target = UnityEngine.GameObject.Find("Target_X").transform;
+		this.target = GameObject.Find("Target_X").transform;
 	}
 
 	public virtual void Update()

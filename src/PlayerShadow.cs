@@ -1,5 +1,7 @@
+using UnityEngine;
+
 [System.Serializable]
-public class PlayerShadow : UnityEngine.MonoBehaviour
+public class PlayerShadow : MonoBehaviour
 {
 
 	public virtual void Start()
@@ -12,7 +14,7 @@ public class PlayerShadow : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		// eulerAngles returns a copy, so the copy must be assigned back to take effect.
-		UnityEngine.Vector3 angles = this.transform.eulerAngles;
+		Vector3 angles = this.transform.eulerAngles;
 		angles.x = 0;
 		this.transform.eulerAngles = angles;
 		angles = this.transform.eulerAngles;

@@ -1,7 +1,9 @@
+using UnityEngine;
+
 /// <summary>
 /// Has no behaviour and only gives the script a component type.
 /// </summary>
 [System.Serializable]
-public class Player_Emitter : UnityEngine.MonoBehaviour
+public class Player_Emitter : MonoBehaviour
 {
 }
